@@ -1,0 +1,9 @@
+namespace GaltaRio.ZENVOTRO {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2556.0")]
+    public delegate void LogoutCompletedEventHandler(object sender, LogoutCompletedEventArgs e);
+}
