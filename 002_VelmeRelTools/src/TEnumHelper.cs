@@ -3,14 +3,14 @@ using System.ComponentModel;
 
 namespace VelmeRel.Tools
 {
-    public class TEnumHelper
+    public static class TEnumHelper
     {
         /// <summary>
         /// 返回枚举值的描述
         /// </summary>
         /// <param name="value">枚举值</param>
         /// <returns></returns>
-        public static string GetDescription(Enum value)
+        public static string GetDescription(this Enum value)
         {
             string str = null;
             if (value != null)

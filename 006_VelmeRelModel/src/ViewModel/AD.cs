@@ -84,7 +84,7 @@ namespace VelmeRel.Model.ViewModel
 
         public ADService YunDesktop { get; set; }
 
-        public List<ADYunDesktopViewModel> YunDesktopAccountList { get; set; }
+        public List<YunDesktopViewModel> YunDesktopAccountList { get; set; }
 
         public List<SchoolTeacherViewModel> VIPTeacherList { get; set; }
 
