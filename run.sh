@@ -14,7 +14,7 @@ RUNDIRS=("$ROOT/005_VelmeRelClient/bin/Debug" "$ROOT/tests/VelmeRel.Tests/bin/De
 
 build() {
     mkdir -p "$ROOT/stubs/Native/out"
-    for lib in user32 winmm; do
+    for lib in user32 User32 winmm; do
         [ -f "$ROOT/stubs/Native/winapi.c" ] || continue
         gcc -shared -fPIC -o "$ROOT/stubs/Native/out/lib$lib.so" "$ROOT/stubs/Native/winapi.c"
     done
@@ -49,7 +49,7 @@ case "$CMD" in
         mono "$ROOT/stubs/Server/bin/Debug/ServerStandIn.exe" "$PORT" &
         SERVER=$!
         trap 'kill $SERVER' EXIT
-        sleep 1
+        for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.1; done
         cd "$ROOT/005_VelmeRelClient/bin/Debug"
         ARGS=()
         [ "$CMD" = classic ] && ARGS=(classic)
