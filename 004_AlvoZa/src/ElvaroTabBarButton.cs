@@ -30,7 +30,7 @@ namespace AlvoZa
         /// <summary>
         /// 标签
         /// </summary>
-        Label lbContent;
+        protected Label lbContent;
         /// <summary>
         /// 初始化组件
         /// </summary>
@@ -142,7 +142,7 @@ namespace AlvoZa
                 }
                
                 _Selected = value;
-                BackgroundImage = _Selected ? Res.down : null;
+                ShowSelected();
                 // Only selecting clears the group. Clearing a button never selects another.
                 if (!value)
                 {
@@ -187,6 +187,14 @@ namespace AlvoZa
         #endregion
 
         #region 实现
+
+        /// <summary>
+        /// 显示选中状态
+        /// </summary>
+        protected virtual void ShowSelected()
+        {
+            BackgroundImage = _Selected ? Res.down : null;
+        }
 
         /// <summary>
         /// 注册事件

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using APDControls;
+using GaltaRio.Buttons;
 using AlvoZa;
 using VelmeRel.Client.Properties;
 
@@ -19,7 +19,7 @@ namespace VelmeRel.Client.Controls
 
 		private IContainer components = null;
 
-		public PbButton pbClose;
+		public ElvaroButton pbClose;
 
 		private RoundRectPictureBox pbAvatar;
 
@@ -79,7 +79,7 @@ namespace VelmeRel.Client.Controls
 		private void InitializeComponent()
 		{
 			this.pbAvatar = new RoundRectPictureBox();
-			this.pbClose = new PbButton();
+			this.pbClose = new ElvaroButton();
 			((System.ComponentModel.ISupportInitialize)this.pbAvatar).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.pbClose).BeginInit();
 			base.SuspendLayout();

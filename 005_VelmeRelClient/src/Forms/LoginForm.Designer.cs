@@ -19,7 +19,7 @@ namespace VelmeRel.Client.Forms
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LoginForm));
             this.pbAvatar = new CCWin.SkinControl.SkinPictureBox();
-            this.stbPassword = new APDControls.ElvaroTextBox();
+            this.stbPassword = new GaltaRio.Buttons.ElvaroTextBox();
             this.lbRegister = new System.Windows.Forms.LinkLabel();
             this.lbFindPassword = new System.Windows.Forms.LinkLabel();
             this.pbUserIco = new System.Windows.Forms.PictureBox();
@@ -28,7 +28,7 @@ namespace VelmeRel.Client.Forms
             this.chkAutoLogin = new CCWin.SkinControl.SkinCheckBox();
             this.lbLogin = new System.Windows.Forms.Label();
             this.lbBottomInfo = new System.Windows.Forms.Label();
-            this.stbUsername = new APDControls.ElvaroTextBox();
+            this.stbUsername = new GaltaRio.Buttons.ElvaroTextBox();
             this.pbBanner = new System.Windows.Forms.PictureBox();
             this.pbTitleIcon = new System.Windows.Forms.PictureBox();
             this.lbTitle = new System.Windows.Forms.Label();
@@ -304,7 +304,7 @@ namespace VelmeRel.Client.Forms
         #endregion
 
         private CCWin.SkinControl.SkinPictureBox pbAvatar;
-        private APDControls.ElvaroTextBox stbPassword;
+        private GaltaRio.Buttons.ElvaroTextBox stbPassword;
         private System.Windows.Forms.LinkLabel lbRegister;
         private System.Windows.Forms.LinkLabel lbFindPassword;
         private System.Windows.Forms.PictureBox pbUserIco;
@@ -313,7 +313,7 @@ namespace VelmeRel.Client.Forms
         private CCWin.SkinControl.SkinCheckBox chkAutoLogin;
         private System.Windows.Forms.Label lbLogin;
         private System.Windows.Forms.Label lbBottomInfo;
-        private APDControls.ElvaroTextBox stbUsername;
+        private GaltaRio.Buttons.ElvaroTextBox stbUsername;
         private System.Windows.Forms.PictureBox pbBanner;
         private System.Windows.Forms.PictureBox pbTitleIcon;
         private System.Windows.Forms.Label lbTitle;

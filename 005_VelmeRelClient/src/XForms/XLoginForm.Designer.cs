@@ -42,10 +42,10 @@ namespace VelmeRel.Client.XForms
             this.lbRegister = new System.Windows.Forms.LinkLabel();
             this.plUsername = new System.Windows.Forms.Panel();
             this.pbArrow = new ElvaroButton();
-            this.tbUsername = new AlvoZa.ElvaroTextBox();
+            this.tbUsername = new GaltaRio.Buttons.ElvaroTextBox();
             this.pbUsername = new System.Windows.Forms.PictureBox();
             this.plPassword = new System.Windows.Forms.Panel();
-            this.tbPassword = new AlvoZa.ElvaroTextBox();
+            this.tbPassword = new GaltaRio.Buttons.ElvaroTextBox();
             this.pbPassword = new System.Windows.Forms.PictureBox();
             this.lbTip = new System.Windows.Forms.Label();
             this.btnLogin = new AlvoZa.ElvaroPanelButton();
@@ -278,8 +278,8 @@ namespace VelmeRel.Client.XForms
         private System.Windows.Forms.Panel plPassword;
         private System.Windows.Forms.PictureBox pbUsername;
         private System.Windows.Forms.PictureBox pbPassword;
-        private AlvoZa.ElvaroTextBox tbUsername;
-        private AlvoZa.ElvaroTextBox tbPassword;
+        private GaltaRio.Buttons.ElvaroTextBox tbUsername;
+        private GaltaRio.Buttons.ElvaroTextBox tbPassword;
         private ElvaroButton pbArrow;
         private System.Windows.Forms.Label lbTip;
         private AlvoZa.ElvaroPanelButton btnLogin;

@@ -22,6 +22,8 @@ namespace GaltaRio.Buttons
         private Color _BorderColor = Color.SkyBlue;
         private Color _HotColor = SystemColors.Highlight;
         private String _EmptyTextTip;
+        private Boolean _DrawBorder = true;
+        private Font _EmptyTextTipFont = new Font("宋体", 10, FontStyle.Regular);
 
         [Category("外观"), Description("获得或设置控件的边框颜色")]
         public Color BorderColor
@@ -42,6 +44,20 @@ namespace GaltaRio.Buttons
         {
             get { return _EmptyTextTip; }
             set { _EmptyTextTip = value; }
+        }
+
+        [Category("外观"), Description("是否绘制边框")]
+        public bool DrawBorder
+        {
+            get { return _DrawBorder; }
+            set { _DrawBorder = value; }
+        }
+
+        [Category("外观"), Description("设置水印文字的字体")]
+        public Font EmptyTextTipFont
+        {
+            get { return _EmptyTextTipFont; }
+            set { _EmptyTextTipFont = value; }
         }
 
         public ElvaroTextBox()
@@ -84,7 +100,7 @@ namespace GaltaRio.Buttons
                 if (_IsMouseOver) p.Color = _HotColor;
                 else p.Color = _BorderColor;
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                g.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
+                if (_DrawBorder) g.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
                 p.Dispose();
 
                 // Placeholder only shows with no text and no focus, so typing and focusing both
@@ -97,9 +113,9 @@ namespace GaltaRio.Buttons
                         flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
                     }
                     if (Multiline)
-                        TextRenderer.DrawText(g, _EmptyTextTip, new Font("宋体", 10, FontStyle.Regular), new Point(0, 13), Color.Gray, flags);
+                        TextRenderer.DrawText(g, _EmptyTextTip, _EmptyTextTipFont, new Point(0, 13), Color.Gray, flags);
                     else
-                        TextRenderer.DrawText(g, _EmptyTextTip, new Font("宋体", 10, FontStyle.Regular), ClientRectangle, Color.Gray, flags);
+                        TextRenderer.DrawText(g, _EmptyTextTip, _EmptyTextTipFont, ClientRectangle, Color.Gray, flags);
                 }
                 // DC must be released on the same window it came from.
                 m.Result = IntPtr.Zero;
