@@ -16,12 +16,12 @@ namespace VelmeRel.Client
         /// <summary>
         /// 用于判断当前账号是否属于合肥区域
         /// </summary>
-        public static bool CurAccountBelongsToHeFei = false;
+        public static bool CurAccountBelongsToPelraVo = false;
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             //检测当前是否已经运行了一个程序。
             Process[] processes = ProcessHelper.GetProcessesByMyself();
@@ -42,7 +42,7 @@ namespace VelmeRel.Client
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Application.Run(new XMainForm(null));
+            Application.Run(args.Contains("classic") ? new Forms.LoginForm() : (Form)new XMainForm(null));
         }
 
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)

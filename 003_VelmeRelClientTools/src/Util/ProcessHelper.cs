@@ -9,7 +9,7 @@ namespace VelmeRel.ClientTools.Util
     /// <summary>
     /// 进程工具类
     /// </summary>
-    public static class ProcessHelper
+    internal static class ProcessHelper
     {
         private const int WS_SHOWNORMAL = 1;
 

@@ -331,7 +331,7 @@ namespace VelmeRel.Client.Controls
 				});
 				this.localVersion.VersionNumber = this.serverVersion.VersionNumber;
 				RecordHelper.SaveCourseLocalVersion(this.localVersion);
-				string text = System.IO.Path.Combine(Program.CurSetting.RehabilitationDownloadPath, this.Item.YunBrowserName.Split(new char[]
+				string text = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
 				{
 					'_'
 				})[0] + this.Item.ID + ".config");

@@ -245,7 +245,7 @@ namespace VelmeRel.Client.Forms
         private void RegisterOcxAndDll()
         {
             //检测是否已经注册
-            if (!RegisterHelper.CheckRegistredOcxOrDll("CLSID{C76C4144-5486-4CD7-8258-57EC9A41DAA5}"))
+            if (!RegisterHelper.CheckRegistredOcxOrDll("CLSID\\{C76C4144-5486-4CD7-8258-57EC9A41DAA5}"))
             {
                 // Regsvr32 runs silently only when the CLSID check fails, and nothing waits for it
                 // to finish.
@@ -258,7 +258,7 @@ namespace VelmeRel.Client.Forms
                 p.Start();
             }
             //检测是否已经注册
-            if (!RegisterHelper.CheckRegistredOcxOrDll("CLSID{7E8ED8B4-16A3-430D-8270-C871AB63B4B0}"))
+            if (!RegisterHelper.CheckRegistredOcxOrDll("CLSID\\{7E8ED8B4-16A3-430D-8270-C871AB63B4B0}"))
             {
                 Process p = new Process();
                 p.StartInfo = new ProcessStartInfo

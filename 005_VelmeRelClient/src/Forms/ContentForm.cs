@@ -5,7 +5,7 @@ using System.Management;
 using System.Threading;
 using System.Windows.Forms;
 using VelmeRel.Client.Core;
-using VelmeRel.Client.Forms.CustomControls;
+using VelmeRel.Client.Util;
 
 namespace VelmeRel.Client.Forms
 {
@@ -66,13 +66,13 @@ namespace VelmeRel.Client.Forms
                 formList.ForEach(f => f.ClientSize = new System.Drawing.Size(plMain.Width, plMain.Height));
             };
 
-            Drive_DToolStripMenuItem.Enabled = !DogDriverCheck();
+            Drive_DToolStripMenuItem.Enabled = !DogDriverHelper.CheckDogDriverInstalled();
 
             Drive_DToolStripMenuItem.Click += (s, e) =>
             {
                 try
                 {
-                    System.Diagnostics.Process.Start("Activator\\haspdinst.exe", "-i");
+                    DogDriverHelper.StartInstallDogDriver(null);
                     // Process.Start returns without waiting for the installer, so a pool thread
                     // polls every 500 ms and the UI stays responsive.
                     ThreadPool.QueueUserWorkItem(m =>
@@ -145,18 +145,11 @@ namespace VelmeRel.Client.Forms
             formList.ForEach(f => f.Visible = f.FormType == ftype);
         }
 
-        private bool DogDriverCheck()
-        {
-            // The driver counts as installed if the file exists under either Program Files folder.
-            return System.IO.File.Exists(@"C:\Program Files\Common Files\Aladdin Shared\HASP\haspvlib_105253.dll") ||
-                   System.IO.File.Exists(@"C:\Program Files (x86)\Common Files\Aladdin Shared\HASP\haspvlib_105253.dll");
-        }
-
         private void StartDogDriverCheck()
         {
             while (true)
             {
-                if (DogDriverCheck())
+                if (DogDriverHelper.CheckDogDriverInstalled())
                 {
                     // The menu items belong to the UI thread, so the change goes through Invoke.
                     DelegateUpdate(() =>

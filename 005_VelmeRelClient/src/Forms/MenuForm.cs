@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using VelmeRel.Client.Util;
 using System.Drawing;
 using System.IO;
+using VelmeRel.Client.XForms;
 
 namespace VelmeRel.Client.Forms
 {
@@ -49,7 +50,7 @@ namespace VelmeRel.Client.Forms
             { 
                 Dispose();
                 Close();
-                new AboutForm().ShowDialog();
+                new XAboutForm().ShowDialog();
             };
 
             lbActive.Click += delegate

@@ -7,7 +7,6 @@ using VelmeRel.Client.Core;
 using VelmeRel.Client.Controls;
 using VelmeRel.Dto;
 using VelmeRel.Dto.Client;
-using VelmeRel.Client.Controls.RehabControls;
 using System.Drawing;
 
 namespace VelmeRel.Client.Forms

@@ -171,7 +171,7 @@ namespace VelmeRel.Client.XControls
                 {
                     return;
                 }
-                if (_DownloadFile.Pause())
+                if (!_DownloadFile.Pause())
                 {
                     return;
                 }

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using VelmeRel.Client.Controls;
-using VelmeRel.Client.Controls.Official;
-using VelmeRel.ClientTools.Forms;
 using VelmeRel.Tools;
-using UIHelper = VelmeRel.ClientTools.UIHelper;
-using SkinForm = CCWin.SkinForm;
+using AlvoZa.SForm.Theme;
 
 namespace VelmeRel.Client.XForms
 {
