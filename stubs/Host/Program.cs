@@ -17,7 +17,22 @@ namespace VelmeRel.StandIn.Host
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "VelmeRel");
             Directory.CreateDirectory(folder);
             string line = args.Length == 0 ? name : name + " " + string.Join(" ", args);
+            // Two copies may start at once: a lock file, made only if it does not exist yet, lets one append at a time.
+            string lockPath = Path.Combine(folder, "hosts.log.lock");
+            for (int attempt = 0; attempt < 500; attempt++)
+            {
+                try
+                {
+                    File.Open(lockPath, FileMode.CreateNew).Dispose();
+                    break;
+                }
+                catch (IOException)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
             File.AppendAllText(Path.Combine(folder, "hosts.log"), line + "\n");
+            File.Delete(lockPath);
             return 0;
         }
     }
