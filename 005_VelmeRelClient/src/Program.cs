@@ -47,12 +47,12 @@ namespace VelmeRel.Client
 
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-            LogHelper.ExceptionUpload2Server(e.ToString());
+            LogHelper.ExceptionUpload2Server(e.ExceptionObject.ToString());
         }
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            LogHelper.ExceptionUpload2Server(e.ToString());
+            LogHelper.ExceptionUpload2Server(e.Exception.ToString());
         }
 
         //写入注册表

@@ -12,7 +12,11 @@ namespace VelmeRel.Client.Forms
     {
         private Label lbTitle;
         private Label lbMessage;
-        private ElvaroLabelButton btnOK;
+        protected ElvaroLabelButton btnOK;
+        /// <summary>
+        /// “确定”给出的结果
+        /// </summary>
+        protected DialogResult okResult = DialogResult.OK;
 
         public MessageForm(string message)
         {
@@ -23,7 +27,7 @@ namespace VelmeRel.Client.Forms
 
         private void RegisterEvent()
         {
-            btnOK.Click += (s, e) => this.DialogResult = DialogResult.OK;
+            btnOK.Click += (s, e) => this.DialogResult = okResult;
             this.Paint += (s, e) => e.Graphics.DrawRectangle(Pens.LightSteelBlue, new Rectangle(0, 0, Width - 1, Height - 1));
         }
 
