@@ -7,7 +7,9 @@ using Xunit;
 namespace VelmeRel.Tests
 {
     /// <summary>
-    /// Points HOME at a temporary folder once: the client keeps its files under the user's Documents folder.
+    /// Points HOME at a temporary folder once: the client keeps its files under the user's Documents folder
+    /// (HOME on mono). Its settings file is written first, so the download folder lies there too (the default
+    /// one on Linux would be /VelmeRel).
     /// </summary>
     public static class TestEnv
     {
@@ -18,6 +20,10 @@ namespace VelmeRel.Tests
             string home = Path.Combine(Path.GetTempPath(), "velmerel-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
+            Directory.CreateDirectory(Path.Combine(home, "VelmeRel"));
+            File.WriteAllText(Path.Combine(home, "VelmeRel", "Setting.tig"),
+                "{\"OpMode\":0,\"DownloadFilePath\":\"" + Path.Combine(home, "Download") + "\"}");
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => Directory.Delete(home, true);
             return home;
         }
 

@@ -44,11 +44,16 @@ namespace VelmeRel.Client.Forms
             InitializeComponent();
             RegisterEvent();
             UpdateLocalAccounts();
-            ThreadPool.QueueUserWorkItem((s) => CheckUpdate());
+            // The check answers through Invoke, which needs the window's handle: it starts once the window is loaded.
+            Load += (s, e) => ThreadPool.QueueUserWorkItem((m) => CheckUpdate());
         }
 
         protected override void OnClosing(CancelEventArgs e)
         {
+            // Application.Exit closes this window again; mono's has no guard against that, so without one here the
+            // two call each other until the stack overflows.
+            if (IsApplicationClosed)
+                return;
             IsApplicationClosed = true;
             Application.Exit();
         }

@@ -756,16 +756,17 @@ namespace VelmeRel.Client.Util
 
         public static bool SaveRehabilitationLocalVersion(RehabilitationVersion v)
         {
-            if (!File.Exists(RehabilitationLocalVersionPath))
-                File.Create(RehabilitationLocalVersionPath).Dispose();
-
-            List<RehabilitationVersion> list = GetRehabilitationLocalVersion();
-            // Same replace-then-append rule, keyed on ID.
-            list.RemoveAll(m => m.ID == v.ID);
-            list.Add(v);
-
+            // The whole read-modify-write is locked: the download queue saves from up to three workers at once.
             lock (_RehabLock)
             {
+                if (!File.Exists(RehabilitationLocalVersionPath))
+                    File.Create(RehabilitationLocalVersionPath).Dispose();
+
+                List<RehabilitationVersion> list = GetRehabilitationLocalVersion();
+                // Same replace-then-append rule, keyed on ID.
+                list.RemoveAll(m => m.ID == v.ID);
+                list.Add(v);
+
                 using (StreamWriter sw = new StreamWriter(RehabilitationLocalVersionPath))
                 {
                     string json = JsonConvert.SerializeObject(list);

@@ -1,0 +1,696 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using VelmeRel.Client.Controls;
+using VelmeRel.Client.Core;
+using VelmeRel.Client.Forms;
+using VelmeRel.Client.Model;
+using VelmeRel.Client.OssDownload;
+using VelmeRel.Client.Util;
+using VelmeRel.Dto;
+using VelmeRel.Dto.Client;
+using Xunit;
+using static VelmeRel.Tests.Harness;
+
+namespace VelmeRel.Tests
+{
+    /// <summary>
+    /// The classic client's jobs O1–O11 (shared/JOBS.md) through LoginForm and the MainForm it opens, then the rules
+    /// they rest on. Billing stays unpaid for patient01; only the paid assessment test credits parent01.
+    /// </summary>
+    public class ClassicJobTests
+    {
+        public ClassicJobTests()
+        {
+            Harness.Init();
+        }
+
+        private static Setting Setting => Prog<Setting>("CurSetting");
+
+        /// <summary>
+        /// The lock a download worker takes for its .config file before it starts: held by a test, the worker waits,
+        /// so the download can be paused or queued behind it.
+        /// </summary>
+        private static object DownloadLock(string config)
+        {
+            var locks = (Dictionary<string, object>)typeof(PackageDownloadFile).GetField("_Locks", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (locks)
+            {
+                string id = Path.GetFullPath(config).ToLowerInvariant();
+                if (!locks.TryGetValue(id, out object key))
+                {
+                    locks[id] = key = new object();
+                }
+                return key;
+            }
+        }
+
+        [Fact]
+        public void O01_UpdateCheckStartsUpdateOnlyForANewerVersion()
+        {
+            using (var c = new Classic())
+            {
+                Assert.Equal("当前为最新版本，版本号1.0.0.0", Ctl(c.Login, "lbBottomInfo").Text);
+                Assert.True(Ctl(c.Login, "lbLogin").Enabled);
+                Assert.Empty(c.Hosts("update.exe"));
+            }
+
+            // A newer version ends the client by killing every process of its name (in-process: the test runner), so
+            // the client runs on its own, from a folder with an older version.tig.
+            string dir = TestEnv.NewFolder(), home = TestEnv.NewFolder();
+            File.Copy(Path.Combine(Bin, "update.exe"), Path.Combine(dir, "update.exe"));
+            File.WriteAllBytes(Path.Combine(dir, "version.tig"), Encoding.ASCII.GetBytes("{\"VersionNumber\":\"0.9.0.0\"}").Select(b => (byte)(b + 12)).ToArray());
+            Directory.CreateDirectory(Path.Combine(home, "VelmeRel"));
+            File.Copy(RecordHelper.SettingFilePath, Path.Combine(home, "VelmeRel", "Setting.tig"));
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "VelmeRel.Client.exe") + "\" classic") { UseShellExecute = false, WorkingDirectory = dir };
+            start.EnvironmentVariables["HOME"] = home;
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(home, "registry");
+            start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + Port;
+            using (Process client = Process.Start(start))
+            {
+                if (!client.WaitForExit(90000))
+                {
+                    client.Kill();
+                    Assert.Fail("the client did not end");
+                }
+            }
+            // The updater may log after the client has gone.
+            string log = Path.Combine(home, "VelmeRel", "hosts.log");
+            WaitFor(() => File.Exists(log) && File.ReadAllText(log).Length > 0, "update.exe started");
+            Assert.Equal(new[] { "update.exe velmerel" }, File.ReadAllLines(log));
+        }
+
+        [Fact]
+        public void O02_LoginRefusesBadInputAndClientAccountsThenRemembersAndLogsInAutomatically()
+        {
+            using (var c = new Classic())
+            {
+                Control info = Ctl(c.Login, "lbBottomInfo");
+                c.SignIn("patient01", "");
+                Assert.Equal("帐号或密码不能为空！", info.Text);
+                c.SignIn("patient01", "wrong");
+                Assert.Equal("帐号或密码错误！", info.Text);
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+                try
+                {
+                    c.SignIn("patient01", "patient01pw");
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
+                // A client account is told so; the notice page then goes to the shell, which mono cannot open.
+                Assert.Throws<Win32Exception>(() => c.SignIn("online01", "online01pw"));
+                Assert.Equal(new[] { "您好，你的帐号是“小小虎在线”类型账号，请下载最新小小虎在线客户端登录！" }, c.Seen);
+                Assert.Null(c.Main);
+
+                // Checked after the name is in: a new name brings that account's remembered choices.
+                Ctl(c.Login, "stbUsername").Text = "patient01";
+                Field<CheckBox>(c.Login, "chkAutoLogin").Checked = true;
+                MainForm main = c.SignIn("patient01", "patient01pw");
+                Assert.False(c.Login.Visible);
+                Assert.Equal("TigerMainForm", main.Text);
+                Assert.Equal("张小明", Ctl(main, "lbAccount").Text);
+                Assert.Equal(new[] { "呼吸功能评估", "发声功能评估", "听觉察知评估", "认知能力评估" }, RecordHelper.GetAssessmentItems().Select(a => a.Name));
+                LoginAccount saved = RecordHelper.GetAllLocalAccounts().Single();
+                Assert.True(saved.RememberPassword && saved.AutoLogin);
+                Assert.NotEqual("patient01pw", saved.Password);
+
+                // The same-account probe: MainForm takes "ask:0" (its answer goes out through SendMessage, which the
+                // native stand-in does not deliver); LoginForm counts an answer naming the login it tries.
+                Probe(main, "ask:0", c.Login.Handle);
+                Probe(c.Login, "answer:PATIENT01", main.Handle);
+                Assert.True(Field<bool>(c.Login, "HasCurAccountLogged"));
+
+                main.Dispose();
+                var again = new LoginForm();
+                again.Show();
+                Assert.Equal("patient01pw", Ctl(again, "stbPassword").Text);
+                WaitFor(() => c.Main != null, "the automatic login");
+                Assert.Equal("张小明", Ctl(c.Main, "lbAccount").Text);
+            }
+        }
+
+        /// <summary>
+        /// Hands a window WM_COPYDATA as another window's SendMessage would.
+        /// </summary>
+        private static void Probe(Form to, string text, IntPtr from)
+        {
+            IntPtr block = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DataStruct)));
+            Marshal.StructureToPtr(new DataStruct { dwData = from, lpData = text, cbData = Encoding.Default.GetBytes(text).Length + 1 }, block, false);
+            to.GetType().GetMethod("DefWndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(to, new object[] { Message.Create(to.Handle, 0x4A, IntPtr.Zero, block) });
+            Marshal.DestroyStructure(block, typeof(DataStruct));
+            Marshal.FreeHGlobal(block);
+        }
+
+        [Fact]
+        public void O03_RememberedAccountIsPickedAndDeletedAfterConfirming()
+        {
+            using (var c = new Classic(remembered: new[] { "parent01", "patient01" }))
+            {
+                Control name = Ctl(c.Login, "stbUsername");
+                Assert.Equal("patient01", name.Text);
+                Func<List<LoginUserItem>> list = () =>
+                {
+                    Click(Ctl(c.Login, "pbArrow"));
+                    return Field<List<LoginUserItem>>(Application.OpenForms.OfType<UserListForm>().Single(f => !f.IsDisposed), "itemlist");
+                };
+                Click(list()[1]);
+                Assert.Equal("parent01", name.Text);
+                Assert.Empty(Application.OpenForms.OfType<UserListForm>());
+
+                c.Modal(() => Click(list()[0].pbClose), f => Click(Ctl(f, "btnNo")));
+                Assert.Equal(2, RecordHelper.GetAllLocalAccounts().Count);
+                c.Modal(() => Click(list()[0].pbClose), f => Click(Ctl(f, "btnOK")));
+                Assert.Equal(new[] { "确定删除patient01的登录信息？", "确定删除patient01的登录信息？" }, c.Seen);
+                Assert.Equal(new[] { "parent01" }, RecordHelper.GetAllLocalAccounts().Select(a => a.LoginName));
+                Assert.Equal("parent01", name.Text);
+            }
+        }
+
+        [Fact]
+        public void O04_RegisterAndFindPasswordHandTheirPageToTheShell()
+        {
+            // Mono cannot shell-open a URL: the hand-over is seen as Process.Start's failure.
+            using (var c = new Classic())
+            {
+                foreach (string link in new[] { "lbRegister", "lbFindPassword" })
+                {
+                    Assert.Contains("Process.Start", Assert.Throws<Win32Exception>(() => Click(Ctl(c.Login, link))).StackTrace);
+                }
+            }
+        }
+
+        [Fact]
+        public void O05_MainWindowEntriesOpenOneWindowOfEachModuleAndTheMenu()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                var entries = new Dictionary<string, Type>
+                {
+                    { "lbAssessment", typeof(AssessmentForm) }, { "lbCourse", typeof(CourseForm) },
+                    { "lbRehabilitation", typeof(RehabilitationForm) }, { "lbYundesktop", typeof(YundesktopForm) }
+                };
+                foreach (var entry in entries)
+                {
+                    Func<Form> open = () =>
+                    {
+                        Click(Ctl(c.Main, entry.Key));
+                        return Application.OpenForms.OfType<InnerBaseForm>().Single(f => f.GetType() == entry.Value);
+                    };
+                    Form first = open();
+                    Assert.Same(first, open());
+                }
+                Form course = Application.OpenForms.OfType<CourseForm>().Single();
+                Click(Ctl(course, "pbClose"));
+                Assert.True(course.IsDisposed);
+                Assert.NotSame(course, c.Open<CourseForm>("lbCourse"));
+                Assert.Equal(4, Application.OpenForms.OfType<InnerBaseForm>().Count());
+                Assert.True(c.Menu().Visible);
+            }
+        }
+
+        [Fact]
+        public void O06_MenuOpensSettingsAboutAndTheActivatorThenChangesUserAndExits()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                c.Modal(() => Click(Ctl(c.Menu(), "lbSetting")), f => { });
+                c.Modal(() => Click(Ctl(c.Menu(), "lbAbout")), f => { });
+                Assert.Equal(new[] { "SettingForm", "XAboutForm" }, c.Seen);
+
+                // No dongle driver here: it is installed first, the activator started when the installer ends.
+                Assert.Equal("", c.WaitForHost("Start.exe", () => Click(Ctl(c.Menu(), "lbActive"))));
+                Assert.Equal(new[] { "-i" }, c.Hosts("haspdinst.exe"));
+
+                MainForm main = c.Main;
+                Click(Ctl(c.Menu(), "lbChangeUser"));
+                WaitFor(() => main.IsDisposed && c.Login.Visible, "the login window again");
+                main = c.SignIn("patient01", "patient01pw");
+                Click(Ctl(c.Menu(), "lbExit"));
+                Assert.True(main.IsDisposed && c.Login.IsDisposed);
+                Assert.Empty(Application.OpenForms);
+            }
+        }
+
+        private static AssessmentForm Assessments(Classic c)
+        {
+            var form = c.Open<AssessmentForm>("lbAssessment");
+            WaitFor(() => Ctl(form, "plContent").Controls.OfType<AssessmentItem>().Any() && !Ctl(form, "pbLoading").Visible, "the assessments");
+            return form;
+        }
+
+        private static void Install(AssessmentItem item)
+        {
+            Control start = Ctl(item, "btnStart");
+            Assert.Equal("下载", start.Text);
+            Click(start);
+            WaitFor(() => start.Text == "开始评估", "the assessment installed");
+            Assert.True(File.Exists(Path.Combine(Setting.AssessmentDownloadPath, item.Item.Uid, "Start.exe")));
+        }
+
+        [Fact]
+        public void O07_AssessmentsListInstallUploadAndRegisterButStopAtTheUnpaidBalance()
+        {
+            string camera = Path.Combine(RecordHelper.AssessmentDirectoryPath, "camera.ini");
+            File.Delete(camera);
+            using (var c = new Classic("patient01"))
+            {
+                AssessmentForm form = Assessments(c);
+                Func<IEnumerable<string>> shown = () => Ctl(form, "plContent").Controls.OfType<AssessmentItem>().Select(i => i.Item.ThirdLevelName);
+                Assert.Equal(new[] { "呼吸功能评估", "发声功能评估" }, shown());
+                AssessmentItem item = Field<List<AssessmentItem>>(form, "itemList")[0];
+                // School 10147 is one of the three with local upload.
+                Assert.True(Ctl(item, "btnUpload").Visible);
+                Install(item);
+                c.Modal(() => Click(Ctl(item, "btnStart")), f => { });
+                Assert.Empty(c.Hosts("Start.exe"));
+
+                string result = Path.Combine(TestEnv.NewFolder(), "result.dat");
+                File.WriteAllText(result, "assessment result");
+                c.Modal(() => Click(Ctl(item, "btnUpload")), f =>
+                {
+                    Ctl(f, "tbFile").Text = result;
+                    Click(Ctl(f, "btnUpload"));
+                    WaitFor(() => f.IsDisposed || !f.Visible, "the upload");
+                });
+                Assert.Equal(new[] { "您的余额不足！", "UploadForm", "上传成功！" }, c.Seen);
+
+                Click(Ctl(form, "lbGroupItem2"));
+                Assert.Equal(new[] { "听觉察知评估" }, shown());
+                Assert.Throws<Win32Exception>(() => Click(Ctl(form, "llbRecord")));
+                WaitFor(() => c.Hosts("Regsvr32.exe").Count == 2 && File.Exists(camera) && File.ReadAllText(camera).Contains("Num="), "the components registered and the cameras counted");
+                Assert.Equal(new[] { "/s VideoDll/videocap.ocx", "/s VideoDll/viscomtran.dll" }, c.Hosts("Regsvr32.exe").OrderBy(a => a.Length));
+                Assert.Matches("^\\[TigerData\\]\n;系统控制文件\n\nNum=\\d+\n$", File.ReadAllText(camera).Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void O07_PaidAssessmentStartsItsProgramWithTheAccount()
+        {
+            using (var c = new Classic("parent01"))
+            {
+                Server.Credit(20102);
+                AssessmentItem item = Field<List<AssessmentItem>>(Assessments(c), "itemList")[0];
+                Assert.False(Ctl(item, "btnUpload").Visible);
+                Install(item);
+                string args = c.WaitForHost("Start.exe", () => Click(Ctl(item, "btnStart")));
+                Assert.Matches("^[A-Za-z0-9+/=]+-20102-101-.*ALiYunOssUpload\\.exe$", args);
+                Assert.Empty(c.Seen);
+            }
+        }
+
+        [Fact]
+        public void O08_CoursewareDownloadsPausesResumesUpdatesAndStopsAtTheUnpaidCourseService()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 202, VersionNumber = "1.0.0" });
+                var form = c.Open<CourseForm>("lbCourse");
+                WaitFor(() => Ctl(form, "plTop").Visible, "the courseware");
+                Control content = Ctl(form, "plContent"), sub = Ctl(form, "plSubClass");
+                Func<IEnumerable<string>> shown = () => content.Controls.OfType<CourseItem>().Select(i => i.Item.Name);
+                Assert.Equal(new[] { "呼吸训练课件", "发声训练课件" }, shown());
+                List<CourseItem> items = Field<List<CourseItem>>(form, "itemList");
+                Control download = Ctl(items[0], "btnStart"), update = Ctl(items[1], "btnStart");
+                Assert.Equal(new[] { "下载", "更新" }, new[] { download.Text, update.Text });
+
+                lock (DownloadLock(Path.Combine(Setting.CourseDownloadPath, "Speech201.config")))
+                {
+                    Click(download);
+                    WaitFor(() => download.Text == "暂停" && !Field<bool>(items[0], "_IsExecuting"), "the download started");
+                    Click(download);
+                    Assert.Equal("继续", download.Text);
+                }
+                // One at a time: two downloads ending together may each save the versions file over the other's.
+                foreach (var (button, id, version) in new[] { (download, 201, "2.0.1"), (update, 202, "2.0.0") })
+                {
+                    Click(button);
+                    WaitFor(() => button.Text == "打开" && RecordHelper.GetCourseLocalVersion().Exists(v => v.ID == id && v.VersionNumber == version), "the courseware installed");
+                }
+                Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Speech", "201", "Start.exe")));
+
+                c.Modal(() => Click(download), f => { });
+                Assert.Equal(new[] { "对不起，您的余额不足！" }, c.Seen);
+                Assert.Empty(c.Hosts("Start.exe"));
+
+                Assert.Equal(new[] { "呼吸训练", "发声训练" }, sub.Controls.Cast<Control>().Select(l => l.Text));
+                Click(sub.Controls[1]);
+                Assert.Equal(new[] { "发声训练课件" }, shown());
+                Click(Ctl(form, "lbGroupItem2"));
+                Assert.Equal(new[] { "听觉察知训练课件" }, shown());
+                Assert.Equal(new[] { "听觉察知" }, sub.Controls.Cast<Control>().Select(l => l.Text));
+            }
+        }
+
+        private static RehabilitationForm Rehabs(Classic c, out List<RehabItem> rows)
+        {
+            var form = c.Open<RehabilitationForm>("lbRehabilitation");
+            rows = Field<List<RehabItem>>(form, "itemList");
+            return form;
+        }
+
+        private static string Config(DtoRehabilitation item)
+        {
+            return Path.Combine(Setting.RehabilitationDownloadPath, item.EName + ".config");
+        }
+
+        [Fact]
+        public void O09_RehabProgramsDownloadPauseAndOpenTheTrainingAndHomeworkPrograms()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                RehabilitationForm form = Rehabs(c, out List<RehabItem> rows);
+                Assert.Equal(new[] { "口部运动治疗", "音位习得" }, rows.Select(r => r.ItemTraining.Name));
+                RehabItem row = rows[0];
+                Assert.Equal("DrSpeech-S41Homework", row.ItemHomework.EName);
+                Control training = Ctl(row, "btnMaStart"), homework = Ctl(row, "btnHkStart");
+
+                lock (DownloadLock(Config(row.ItemTraining)))
+                {
+                    Click(training);
+                    WaitFor(() => Field<LoadState>(row, "CurStateTraining") == LoadState.Loading && !Field<bool>(row, "_IsExecutingTraining"), "the download started");
+                    Click(training);
+                    Assert.Equal("继续", training.Text);
+                    Assert.Empty(Field<IList>(form, "downloadItems"));
+                }
+                // One at a time: two downloads ending together may each save the versions file over the other's.
+                foreach (var (button, id) in new[] { (training, 301), (homework, 302) })
+                {
+                    Click(button);
+                    WaitFor(() => button.Text == "打开" && RecordHelper.GetRehabilitationLocalVersion().Exists(v => v.ID == id && v.VersionNumber == "3.1.0"), "the program installed");
+                }
+
+                string token = Prog<string>("Token");
+                Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", c.WaitForHost("S41.exe", () => Click(training)));
+                // One device program at a time: the next opens once the first has ended.
+                WaitFor(() => Process.GetProcessesByName("S41").Length == 0, "the training program ended");
+                Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-302$", c.WaitForHost("S41Homework.exe", () => Click(homework)));
+                Assert.Empty(c.Seen);
+            }
+        }
+
+        [Fact]
+        public void O10_CloudDesktopStopsAtTheUnpaidBalance()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                var form = c.Open<YundesktopForm>("lbYundesktop");
+                Control info = Ctl(form, "lbInfo");
+                WaitFor(() => info.Visible, "the balance answer");
+                Assert.Equal("您的余额不足！", info.Text);
+                WaitFor(() => !Field<BackgroundWorker>(form, "bkWork").IsBusy, "the check ended");
+                Assert.Null(Field<string>(form, "curLaunchAppPath"));
+            }
+        }
+
+        [Fact]
+        public void O11_SettingsChangeTheFolderThenResetAModuleAndChangeUser()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                string download = Setting.DownloadFilePath, chosen = TestEnv.NewFolder();
+                string[] gone = { Path.Combine(Setting.AssessmentDownloadPath, "SpeechBreath-temp.zip"), Path.Combine(RecordHelper.AssessmentThumbnailDirectoryPath, "0_old.png"), RecordHelper.AssessmentLocalVersionPath };
+                string[] kept = { Path.Combine(Setting.CourseDownloadPath, "Speech201.tmp"), RecordHelper.CourseLocalVersionPath };
+                Array.ForEach(gone.Concat(kept).ToArray(), f => File.WriteAllText(f, "[]"));
+                MainForm main = c.Main;
+                c.Modal(() => Click(Ctl(c.Menu(), "lbSetting")), f =>
+                {
+                    c.Modal(() => Click(Ctl(f, "btnChangeDir")), browser =>
+                    {
+                        Field<FolderBrowserDialog>(browser, "owner").SelectedPath = chosen;
+                        browser.DialogResult = DialogResult.OK;
+                    });
+                    Assert.Equal(chosen + "\\VelmeRel", Ctl(f, "tbDirectory").Text);
+                    Assert.Equal(chosen + "\\VelmeRel", RecordHelper.GetSetting().DownloadFilePath);
+                    Click(Ctl(f, "btnDefault"));
+                    Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
+                    Setting.DownloadFilePath = download;
+                    c.Modal(() => Click(Ctl(f, "btnAssessment")), yn => Click(Ctl(yn, "btnOK")));
+                });
+                // DialogForm is mono's folder browser.
+                Assert.Equal(new[] { "SettingForm", "DialogForm", "您确定重置精准评估模块？", "重置成功，点击确定重启软件！" }, c.Seen);
+                Assert.DoesNotContain(gone, File.Exists);
+                Assert.All(kept, f => Assert.True(File.Exists(f)));
+                WaitFor(() => main.IsDisposed && c.Login.Visible, "the login window again");
+            }
+        }
+
+        [Fact]
+        public void RehabDownloadQueueRunsThreeAtATimeAndStartsTheNextWhenOneEnds()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                RehabilitationForm form = Rehabs(c, out List<RehabItem> rows);
+                List<Control> buttons = rows.SelectMany(r => new[] { Ctl(r, "btnMaStart"), Ctl(r, "btnHkStart") }).ToList();
+                List<object> locks = rows.SelectMany(r => new[] { r.ItemTraining, r.ItemHomework }).Select(i => DownloadLock(Config(i))).ToList();
+                locks.ForEach(Monitor.Enter);
+                try
+                {
+                    buttons.ForEach(Click);
+                    Assert.Equal(3, Field<IList>(form, "downloadItems").Count);
+                    Assert.Single(Field<IList>(form, "waitItems"));
+                    Assert.Equal("取消", buttons[3].Text);
+                    Assert.Equal("等待中...", Ctl(rows[1], "lbHkSpeed").Text);
+                    Click(buttons[3]);
+                    Assert.Empty(Field<IList>(form, "waitItems"));
+                    Assert.Equal("下载", buttons[3].Text);
+                    Click(buttons[3]);
+                    Assert.Single(Field<IList>(form, "waitItems"));
+                }
+                finally
+                {
+                    locks.ForEach(Monitor.Exit);
+                }
+                WaitFor(() => buttons.All(b => b.Text == "打开"), "all four installed");
+                Assert.Empty(Field<IList>(form, "downloadItems"));
+                Assert.Empty(Field<IList>(form, "waitItems"));
+            }
+        }
+
+        [Fact]
+        public void PrescriptionCountTakesTheLastSevenDaysOfEachRecordListOfTheHomework()
+        {
+            // Besides the stand-in's records (oral motor: 1, 4 and 12 days old; phoneme lists: 2 and 3 days), one
+            // phoneme contrast record inside the seven days and one outside.
+            var records = Field<JArray>(Server, "prescriptions");
+            JObject[] added =
+            {
+                new JObject { ["Record"] = "PhonemeContrastRecord", ["ID"] = 91, ["AccountID"] = 20101, ["AgeDays"] = 6 },
+                new JObject { ["Record"] = "PhonemeContrastRecord", ["ID"] = 92, ["AccountID"] = 20101, ["AgeDays"] = 8 }
+            };
+            Array.ForEach(added, records.Add);
+            try
+            {
+                using (var c = new Classic("patient01"))
+                {
+                    Rehabs(c, out List<RehabItem> rows);
+                    List<Control> counts = rows.Select(r => Ctl(r, "lbEffectivePrescription")).ToList();
+                    WaitFor(() => counts.All(l => l.Text.EndsWith("条")), "the prescription counts");
+                    Assert.Equal(new[] { "有效处方数：2条", "有效处方数：3条" }, counts.Select(l => l.Text));
+                    Assert.True(counts[0].Visible);
+                }
+            }
+            finally
+            {
+                Array.ForEach(added, r => records.Remove(r));
+            }
+        }
+
+        [Fact]
+        public void ResetOfAllModulesClearsTheRootFilesAndEveryRecordButKeepsTheModuleFolders()
+        {
+            using (var c = new Classic("patient01"))
+            {
+                string[] thumbnails = { RecordHelper.AssessmentThumbnailDirectoryPath, RecordHelper.CourseThumbnailDirectoryPath, RecordHelper.RehabilitationThumbnailDirectoryPath };
+                // The login saves the thumbnails in the background: all there before the reset.
+                WaitFor(() => thumbnails.Select(d => Directory.GetFiles(d).Length).Zip(new[] { 4, 3, 6 }, (n, all) => n >= all).All(b => b), "the thumbnails");
+                string root = Path.Combine(Setting.DownloadFilePath, "Speech201.config");
+                string[] kept = { Setting.AssessmentDownloadPath, Setting.CourseDownloadPath, Setting.RehabilitationDownloadPath };
+                string[] records = { RecordHelper.AssessmentLocalVersionPath, RecordHelper.CourseLocalVersionPath, RecordHelper.RehabilitationLocalVersionPath };
+                Array.ForEach(kept.Select(d => Path.Combine(d, "partial.tmp")).Concat(records).Concat(new[] { root }).ToArray(), f => File.WriteAllText(f, "[]"));
+                c.Modal(() => new SettingForm(c.Main).ShowDialog(), f => c.Modal(() => Click(Ctl(f, "btnAll")), yn => Click(Ctl(yn, "btnOK"))));
+                Assert.Contains("您确定重置所有模块模块？", c.Seen);
+                Assert.False(File.Exists(root));
+                Assert.All(kept, d => Assert.True(File.Exists(Path.Combine(d, "partial.tmp"))));
+                Assert.All(records, r => Assert.False(File.Exists(r)));
+                Assert.All(thumbnails, d => Assert.Empty(Directory.GetFiles(d)));
+            }
+        }
+
+        /// <summary>
+        /// The login window with no remembered accounts or module versions, a download folder and a host log of its
+        /// own (the programs it starts see a HOME of their own; all put back afterwards), and the harness Ui's watcher
+        /// of modal windows: each is noted in Seen (a MessageForm or a message box by its text, another window by its
+        /// type name), then given to the latest Modal's action or closed.
+        /// </summary>
+        private sealed class Classic : IDisposable
+        {
+            public readonly LoginForm Login;
+            public readonly List<string> Seen = new List<string>();
+
+            private static readonly string[] Cleared = { RecordHelper.UserFilePath, RecordHelper.AssessmentLocalVersionPath, RecordHelper.CourseLocalVersionPath, RecordHelper.RehabilitationLocalVersionPath };
+            private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+            private readonly string download = Setting.DownloadFilePath, home = TestEnv.NewFolder();
+            private readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            private readonly HashSet<Form> handled = new HashSet<Form>();
+            private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
+            private Action<Form> drive;
+            private Exception error;
+
+            public Classic(string login = null, string[] remembered = null)
+            {
+                foreach (string file in Cleared.Concat(new[] { RecordHelper.SettingFilePath }))
+                {
+                    saved[file] = File.Exists(file) ? File.ReadAllText(file) : null;
+                }
+                try
+                {
+                    Array.ForEach(Cleared, File.Delete);
+                    Array.ForEach(remembered ?? new string[0], n => RecordHelper.SaveAccount(new LoginAccount { LoginName = n }));
+                    Setting.DownloadFilePath = TestEnv.NewFolder();
+                    Environment.SetEnvironmentVariable("HOME", home);
+                    watcher.Tick += (s, e) => Watch();
+                    watcher.Start();
+                    Login = new LoginForm();
+                    Login.Show();
+                    WaitFor(() => Ctl(Login, "lbBottomInfo").Text.StartsWith("当前为最新版本"), "the update check");
+                    if (login != null)
+                    {
+                        Assert.NotNull(SignIn(login, login + "pw"));
+                    }
+                }
+                catch
+                {
+                    Dispose();
+                    throw;
+                }
+            }
+
+            public MainForm Main => Application.OpenForms.OfType<MainForm>().SingleOrDefault(f => !f.IsDisposed);
+
+            public MainForm SignIn(string name, string password)
+            {
+                Ctl(Login, "stbUsername").Text = name;
+                Ctl(Login, "stbPassword").Text = password;
+                Click(Ctl(Login, "lbLogin"));
+                return Main;
+            }
+
+            public T Open<T>(string entry) where T : InnerBaseForm
+            {
+                Click(Ctl(Main, entry));
+                return Application.OpenForms.OfType<T>().Single(f => !f.IsDisposed);
+            }
+
+            /// <summary>
+            /// The arguments of each start of exe in this client's host log.
+            /// </summary>
+            public List<string> Hosts(string exe)
+            {
+                string log = Path.Combine(home, "VelmeRel", "hosts.log");
+                return (File.Exists(log) ? File.ReadAllLines(log) : new string[0]).Where(l => l == exe || l.StartsWith(exe + " ")).Select(l => l.Substring(exe.Length).Trim()).ToList();
+            }
+
+            /// <summary>
+            /// Runs act and gives the arguments of the start of exe it leads to.
+            /// </summary>
+            public string WaitForHost(string exe, Action act)
+            {
+                int before = Hosts(exe).Count;
+                act();
+                WaitFor(() => Hosts(exe).Count > before, exe + " in the host log");
+                return Hosts(exe).Last();
+            }
+
+            public MenuForm Menu()
+            {
+                Click(Ctl(Main, "lbMenu"));
+                return Application.OpenForms.OfType<MenuForm>().Single(f => !f.IsDisposed);
+            }
+
+            public void Modal(Action open, Action<Form> drive)
+            {
+                this.drive = drive;
+                error = null;
+                try
+                {
+                    open();
+                }
+                finally
+                {
+                    this.drive = null;
+                }
+                if (error != null)
+                {
+                    ExceptionDispatchInfo.Capture(error).Throw();
+                }
+            }
+
+            private void Watch()
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToList())
+                {
+                    bool box = f.GetType().Name == "MessageBoxForm";
+                    Seen.Add(box ? Field<string>(f, "msgbox_text") : f is MessageForm ? Ctl(f, "lbMessage").Text : f.GetType().Name);
+                    if (box || drive == null)
+                    {
+                        f.Close();
+                    }
+                    else
+                    {
+                        Action<Form> act = drive;
+                        drive = null;
+                        f.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try
+                            {
+                                act(f);
+                            }
+                            catch (Exception x)
+                            {
+                                error = x;
+                            }
+                            if (!f.IsDisposed && f.Visible && f.DialogResult == DialogResult.None)
+                            {
+                                f.Close();
+                            }
+                        }));
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Closes the module windows (which ends their work) and disposes the others: closing the login window
+            /// or the main window would end the program.
+            /// </summary>
+            public void Dispose()
+            {
+                watcher.Dispose();
+                Application.OpenForms.OfType<InnerBaseForm>().Except(before).ToList().ForEach(f => f.Close());
+                Application.OpenForms.Cast<Form>().Except(before).ToList().ForEach(f => f.Dispose());
+                Login?.Dispose();
+                Application.DoEvents();
+                Array.ForEach(Cleared, File.Delete);
+                saved.Where(f => f.Value != null).ToList().ForEach(f => File.WriteAllText(f.Key, f.Value));
+                Setting.DownloadFilePath = download;
+                Environment.SetEnvironmentVariable("HOME", TestEnv.Home);
+                Harness.SignIn(null);
+            }
+        }
+    }
+}
