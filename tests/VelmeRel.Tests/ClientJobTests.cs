@@ -72,10 +72,13 @@ namespace VelmeRel.Tests
             Click(Ctl(button, "btnOpen"));
         }
 
-        private static string WaitForHost(string exe)
+        /// <summary>
+        /// The arguments of the start of exe that holds part (other tests start the same programs).
+        /// </summary>
+        private static string WaitForHost(string exe, string part)
         {
-            WaitFor(() => Hosts(exe).Count > 0, exe + " in the host log");
-            return Hosts(exe).Last();
+            WaitFor(() => Hosts(exe).Any(l => l.Contains(part)), exe + " in the host log");
+            return Hosts(exe).First(l => l.Contains(part));
         }
 
         [Fact]
@@ -180,11 +183,8 @@ namespace VelmeRel.Tests
                 ui.Modal(() => Raise(Ctl(menu, "lbAbout"), "OnMouseUp"), f => { });
                 Raise(Ctl(menu, "lbEnvir"), "OnMouseUp");
                 Assert.Equal(new[] { "XSettingForm", "XAboutForm" }, ui.Seen);
-                Form page = Field<Form>(ui.Main, "fEnvironment");
-                Assert.True(page.Visible);
+                Assert.True(Field<Form>(ui.Main, "fEnvironment").Visible);
                 Assert.False(menu.Visible);
-                // The check's worker pumps X events itself: the windows must outlive it.
-                try { WaitFor(() => Ctl(page, "lbTitle").Text.StartsWith("检测完毕"), "the environment check", 20); } catch { Console.WriteLine("DBG title=" + Ctl(page, "lbTitle").Text + " n=" + Field<int>(page, "_FinishedNum") + " run=" + Field<bool>(page, "_CheckRun") + " items=" + Field<List<XEnvironmentItem>>(page, "_Items").Count + " p=" + Field<float>(page, "_Progress")); System.Threading.Thread.Sleep(15000); throw; }
             }
         }
 
@@ -215,7 +215,7 @@ namespace VelmeRel.Tests
                         Assert.Equal(chosen + "\\VelmeRel", RecordHelper.GetSetting().DownloadFilePath);
                         Click(Ctl(f, "btnOpen"));
                         // Mono splits the arguments as a shell does: the backslash goes.
-                        Assert.Equal(chosen + "VelmeRel", WaitForHost("explorer.exe"));
+                        Assert.Equal(chosen + "VelmeRel", WaitForHost("explorer.exe", chosen));
                         Click(Ctl(f, "btnDefault"));
                         Assert.Equal(RecordHelper.DefaultDownloadDir, Ctl(f, "tbDirectory").Text);
                         Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
@@ -261,7 +261,7 @@ namespace VelmeRel.Tests
             {
                 Raise(Ctl(Menu(ui), "lbEnvir"), "OnMouseUp");
                 Form page = Field<Form>(ui.Main, "fEnvironment");
-                try { WaitFor(() => Ctl(page, "lbTitle").Text.StartsWith("检测完毕"), "the environment check", 20); } catch { Console.WriteLine("DBG title=" + Ctl(page, "lbTitle").Text + " n=" + Field<int>(page, "_FinishedNum") + " run=" + Field<bool>(page, "_CheckRun") + " items=" + Field<List<XEnvironmentItem>>(page, "_Items").Count + " p=" + Field<float>(page, "_Progress")); System.Threading.Thread.Sleep(15000); throw; }
+                WaitFor(() => Ctl(page, "lbTitle").Text.StartsWith("检测完毕"), "the environment check");
                 // No registry entries for VC2015, Flash and Access; the native stand-in has both sound devices.
                 Assert.Equal("检测完毕，您有3项可修复", Ctl(page, "lbTitle").Text);
                 List<XEnvironmentItem> items = Field<List<XEnvironmentItem>>(page, "_Items");
@@ -291,7 +291,7 @@ namespace VelmeRel.Tests
                     Click(Ctl(f, "btnLogin"));
                     WaitFor(() => !f.Visible, "the login");
                 });
-                Assert.Equal(Prog<string>("Token") + " " + Path.Combine(Setting.CustomizeDownloadPath, "Emotion"), WaitForHost("Emotion.exe"));
+                Assert.Equal(Prog<string>("Token") + " " + Path.Combine(Setting.CustomizeDownloadPath, "Emotion"), WaitForHost("Emotion.exe", Prog<string>("Token")));
                 WaitFor(() => Ctl(ui.Main, "lbAccount").Text == "王小红", "the account shown");
             }
         }
@@ -317,11 +317,11 @@ namespace VelmeRel.Tests
         {
             using (var ui = new Ui("online01"))
             {
+                string token = Prog<string>("Token");
                 XRehabItem item = Field<List<XRehabItem>>(Search(ui, "口部"), "rehabItems").Single();
                 Assert.Equal("DrSpeech-S41Homework", item.ItemHomework.EName);
                 InstallAndOpen(Ctl(item, "btnLeft"), "the training program");
-                string token = Prog<string>("Token");
-                Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", WaitForHost("S41.exe"));
+                Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", WaitForHost("S41.exe", token));
                 Assert.Contains(RecordHelper.GetRehabilitationLocalVersion(), v => v.ID == 301 && v.VersionNumber == "3.1.0");
 
                 ui.Modal(() => Raise(Ctl(item, "lbVote"), "OnMouseUp"), f =>
@@ -342,7 +342,7 @@ namespace VelmeRel.Tests
                 XCourseItem item = Field<List<XCourseItem>>(Search(ui, "呼吸"), "courseItems").Single();
                 InstallAndOpen(Ctl(item, "btnInstallOrOpen"), "the courseware");
                 Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Speech", "201", "Start.exe")));
-                Assert.Matches("^[A-Za-z0-9+/=]+-" + Prog<string>("Token") + "-201$", WaitForHost("Start.exe"));
+                Assert.Matches("^[A-Za-z0-9+/=]+-" + Prog<string>("Token") + "-201$", WaitForHost("Start.exe", Prog<string>("Token")));
             }
         }
 

@@ -200,9 +200,14 @@ namespace VelmeRel.Client.XForms
                 }
                 _Progress += 1.0f / ((num) * _EnvirThemes.Count);
                 if (_Progress > 1) _Progress = 1;
-                lbProgress.Invalidate();
+                // This runs on the worker: the repaint is asked of the UI thread, since on mono a control's
+                // painting state touched from another thread (Invalidate, DoEvents) crashes in libgdiplus or Xlib.
+                try
+                {
+                    lbProgress.BeginInvoke(new MethodInvoker(lbProgress.Invalidate));
+                }
+                catch { }
                 Thread.Sleep(1);
-                Application.DoEvents();
             }
 
             return true;
