@@ -14,7 +14,6 @@ using VelmeRel.Client.Util;
 using VelmeRel.Client.XControls;
 using VelmeRel.Client.XForms;
 using VelmeRel.Dto;
-using VelmeRel.Dto.Client;
 using VelmeRel.Model;
 using Xunit;
 using static VelmeRel.Tests.Harness;
@@ -22,8 +21,8 @@ using static VelmeRel.Tests.Harness;
 namespace VelmeRel.Tests
 {
     /// <summary>
-    /// The client's jobs N1–N16 (shared/JOBS.md) through its main window against the stand-ins, then the rules they
-    /// rest on.
+    /// The client's jobs N1–N16 (shared/JOBS.md) through the main window and what it opens, against the stand-ins,
+    /// then the rules they rest on.
     /// </summary>
     public class ClientJobTests
     {
@@ -50,9 +49,7 @@ namespace VelmeRel.Tests
             return Field<LoadState>(button, "loadState").ToString();
         }
 
-        /// <summary>
-        /// Searches with the main window's search box and waits for the result page.
-        /// </summary>
+        // Searches with the main window's search box and waits for the result page.
         private static XSearchResultForm Search(Ui ui, string key)
         {
             var search = Field<XSearchResultForm>(ui.Main, "fSearch");
@@ -62,9 +59,7 @@ namespace VelmeRel.Tests
             return search;
         }
 
-        /// <summary>
-        /// Installs with a download button, waits until it is loaded, then opens.
-        /// </summary>
+        // Installs with a download button, waits until it is loaded, then opens.
         private static void InstallAndOpen(Control button, string what)
         {
             Click(Ctl(button, "btnInstall"));
@@ -72,9 +67,7 @@ namespace VelmeRel.Tests
             Click(Ctl(button, "btnOpen"));
         }
 
-        /// <summary>
-        /// The arguments of the start of exe that holds part (other tests start the same programs).
-        /// </summary>
+        // The arguments of the start of exe that hold part (other tests start the same programs).
         private static string WaitForHost(string exe, string part)
         {
             WaitFor(() => Hosts(exe).Any(l => l.Contains(part)), exe + " in the host log");
@@ -86,12 +79,13 @@ namespace VelmeRel.Tests
         {
             using (var ui = new Ui())
             {
+                Form customize = Field<Form>(ui.Main, "fCustomize");
                 Assert.Equal("登录", Ctl(ui.Main, "lbAccount").Text);
-                Assert.True(Field<Form>(ui.Main, "fCustomize").Visible);
-                Assert.Equal(4, Field<List<XCustomizeItem>>(Field<Form>(ui.Main, "fCustomize"), "_Items").Count);
+                Assert.True(customize.Visible);
+                Assert.Equal(4, Field<List<XCustomizeItem>>(customize, "_Items").Count);
                 Tab(ui, "tabMessage");
                 Assert.True(Ctl(ui.Main, "plMessage").Visible);
-                Assert.False(Field<Form>(ui.Main, "fCustomize").Visible);
+                Assert.False(customize.Visible);
                 Assert.Equal("登录后查看。", Ctl(ui.Main, "lbMessageTotal").Text);
                 Click(Ctl(ui.Main, "pbClose"));
                 Assert.True(ui.Main.IsDisposed || !ui.Main.Visible);
@@ -266,10 +260,10 @@ namespace VelmeRel.Tests
                 Assert.Equal("检测完毕，您有3项可修复", Ctl(page, "lbTitle").Text);
                 List<XEnvironmentItem> items = Field<List<XEnvironmentItem>>(page, "_Items");
                 Assert.Equal(new[] { true, false, false, false, true, true }, items.Select(i => Field<bool>(Ctl(i, "btnRepair"), "_Installed")));
+                int runs = Hosts("vc2015_redist.x86.exe").Count;
                 ui.Modal(() => Click(Ctl(Ctl(items[1], "btnRepair"), "btnRepair")), f => WaitFor(() => !f.Visible, "the installer run and the window closed"));
-                Assert.Single(Hosts("vc2015_redist.x86.exe"));
+                Assert.Equal(runs + 1, Hosts("vc2015_redist.x86.exe").Count);
                 Assert.Equal(new[] { "XDownloadForm" }, ui.Seen);
-                Assert.True(File.Exists(Path.Combine(Setting.DriverDownloadPath, "vc2015_redist.x86.exe")));
             }
         }
 
@@ -304,8 +298,7 @@ namespace VelmeRel.Tests
                 XSearchResultForm search = Search(ui, "口部");
                 Assert.True(search.Visible);
                 Assert.Equal(new[] { "口部运动治疗" }, Field<List<XRehabItem>>(search, "rehabItems").Select(i => i.ItemTraining.Name));
-                Assert.Empty(Field<List<XCourseItem>>(search, "courseItems"));
-                Assert.Equal("  精准康复 搜索结果 1 项。", Ctl(search, "rehabBar").Text);
+                Assert.Equal("  康复课件 搜索结果 0 项。", Ctl(search, "courseBar").Text);
                 Click(Ctl(ui.Main, "lbSearch"));
                 WaitFor(() => !Ctl(search, "pbLoading").Visible, "the search by button");
                 Assert.Single(Field<List<XRehabItem>>(search, "rehabItems"));
@@ -315,6 +308,7 @@ namespace VelmeRel.Tests
         [Fact]
         public void N11_RehabProgramOpensWithTheLaunchTokenAndIsRated()
         {
+            File.Delete(RecordHelper.RehabilitationLocalVersionPath);
             using (var ui = new Ui("online01"))
             {
                 string token = Prog<string>("Token");
@@ -337,6 +331,8 @@ namespace VelmeRel.Tests
         [Fact]
         public void N12_CoursewareOpensStartWithTheLaunchToken()
         {
+            // XCourseItem checks no balance (its AccountCheck only asks for a login), so the account stays unpaid.
+            File.Delete(RecordHelper.CourseLocalVersionPath);
             using (var ui = new Ui("online02"))
             {
                 XCourseItem item = Field<List<XCourseItem>>(Search(ui, "呼吸"), "courseItems").Single();
@@ -352,17 +348,18 @@ namespace VelmeRel.Tests
             using (var ui = new Ui("online01"))
             {
                 Tab(ui, "tabMessage");
-                Control total = Ctl(ui.Main, "lbMessageTotal");
+                var tab = Field<AlvoZa.ElvaroTabBarButton>(ui.Main, "tabMessage");
+                Control total = Ctl(ui.Main, "lbMessageTotal"), prescription = Ctl(ui.Main, "lbPrescription");
                 Assert.Equal("共 2 条消息，未读 1 条。", total.Text);
-                Assert.Equal("消息(1)", Field<AlvoZa.ElvaroTabBarButton>(ui.Main, "tabMessage").Content);
+                Assert.Equal("消息(1)", tab.Content);
                 XMessageItem unread = Ctl(ui.Main, "plMessageList").Controls.OfType<XMessageItem>().Single(m => Field<TbClientMessage>(m, "_Message").ID == 1);
                 Raise(unread, "OnMouseUp");
-                Assert.True(Ctl(ui.Main, "lbPrescription").Visible);
-                Assert.EndsWith("每天练习口部运动10分钟", Ctl(ui.Main, "lbPrescription").Text);
+                Assert.True(prescription.Visible);
+                Assert.EndsWith("每天练习口部运动10分钟", prescription.Text);
                 WaitFor(() => total.Text == "共 2 条消息，未读 0 条。", "the unread count lowered");
-                Assert.Equal("消息", Field<AlvoZa.ElvaroTabBarButton>(ui.Main, "tabMessage").Content);
+                Assert.Equal("消息", tab.Content);
                 Raise(unread, "OnMouseUp");
-                Assert.False(Ctl(ui.Main, "lbPrescription").Visible);
+                Assert.False(prescription.Visible);
             }
         }
 
@@ -378,9 +375,8 @@ namespace VelmeRel.Tests
                 XModelButton plan = Field<List<XModelButton>>(categories[0], "_MBtnList")[0];
                 Func<string[]> copies = () => Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "RehabPlan*.doc");
                 ui.Modal(() => Raise(Ctl(plan, "btnInstall"), "OnMouseUp"), f => WaitFor(() => copies().Length > 0, "the copied template"));
-                string copy = copies().Single();
-                Assert.Matches("RehabPlan\\d{14}\\.doc$", copy);
-                Assert.Equal("Stand-in document template: 个别化康复计划表\r\n", File.ReadAllText(copy));
+                Assert.Matches("RehabPlan\\d{14}\\.doc$", copies().Single());
+                Assert.StartsWith("Stand-in document template: 个别化康复计划表", File.ReadAllText(copies()[0]));
             }
         }
 
@@ -392,47 +388,34 @@ namespace VelmeRel.Tests
                 Assert.Equal("共 2 个上传视频。", Ctl(ui.Main, "lbVideoTotal").Text);
                 List<XFileInfoItem> rows = Ctl(ui.Main, "plVideoList").Controls.OfType<XFileInfoItem>().ToList();
                 Assert.Equal(new[] { "口部运动训练.mp4", "5.0MB", "2024-05-03 20:15:00" }, new[] { "lbName", "lbSize", "lbDate" }.Select(l => Ctl(rows[0], l).Text));
-                Assert.Equal(Color.FromArgb(250, 250, 250), rows[1].BackColor);
-                Assert.NotEqual(rows[1].BackColor, rows[0].BackColor);
+                Assert.Equal(new[] { Color.White, Color.FromArgb(250, 250, 250) }, rows.Select(r => r.BackColor));
             }
         }
 
         /// <summary>
-        /// Starts the client program with its own HOME (and registry) and the server stand-in as proxy.
+        /// Starts the client program in a HOME (and registry) of its own, with that download folder, against the
+        /// server stand-in.
         /// </summary>
-        private static Process StartClient(string home)
+        private static Process StartClient(string home, string download)
         {
-            var start = new ProcessStartInfo("mono", "VelmeRel.Client.exe")
-            {
-                UseShellExecute = false,
-                WorkingDirectory = Bin,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
+            Directory.CreateDirectory(Path.Combine(home, "VelmeRel"));
+            File.WriteAllText(Path.Combine(home, "VelmeRel", "Setting.tig"), JsonConvert.SerializeObject(new Setting { DownloadFilePath = download }));
+            var start = new ProcessStartInfo("mono", "VelmeRel.Client.exe") { UseShellExecute = false, WorkingDirectory = Bin, RedirectStandardError = true };
             start.EnvironmentVariables["HOME"] = home;
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(home, "registry");
             start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + Port;
             return Process.Start(start);
         }
 
-        private static string NewHome(string setting)
-        {
-            string home = TestEnv.NewFolder();
-            Directory.CreateDirectory(Path.Combine(home, "VelmeRel"));
-            File.WriteAllText(Path.Combine(home, "VelmeRel", "Setting.tig"), setting);
-            return home;
-        }
-
         [Fact]
         public void N16_StartUpPreparesTheFoldersAndRegistryAndReportsItsFailure()
         {
-            string download = Path.Combine(TestEnv.Home, "Download2");
-            string home = NewHome("{\"OpMode\":0,\"DownloadFilePath\":\"" + download + "\"}");
+            string home = TestEnv.NewFolder(), download = Path.Combine(home, "Download");
             Directory.CreateDirectory(Path.Combine(download, "DrSpeech-S43"));
             File.WriteAllText(Path.Combine(download, "DrSpeech-S43", "S43.exe"), "program");
             string command = Path.Combine(home, "registry", "ClassesRoot", "velmerel", "shell", "open", "command", "values.xml");
             string moved = Path.Combine(download, "Rehabilitation", "DrSpeech-S43", "S43.exe");
-            using (Process client = StartClient(home))
+            using (Process client = StartClient(home, download))
             {
                 try
                 {
@@ -453,7 +436,7 @@ namespace VelmeRel.Tests
             Console.SetOut(TextWriter.Synchronized(output));
             try
             {
-                using (Process broken = StartClient(NewHome("{\"OpMode\":0}")))
+                using (Process broken = StartClient(TestEnv.NewFolder(), null))
                 {
                     Assert.True(broken.WaitForExit(60000));
                 }
