@@ -419,14 +419,14 @@ namespace VelmeRel.Tests
             {
                 try
                 {
-                    WaitFor(() => File.Exists(command) && File.Exists(moved), "the registry key and the old rehab folder moved");
+                    WaitFor(() => File.Exists(moved) && File.Exists(command) && File.ReadAllText(command).Contains("VelmeRel.Client.exe"),
+                        "the registry key written and the old rehab folder moved");
                 }
                 finally
                 {
                     client.Kill();
                 }
             }
-            Assert.Contains("VelmeRel.Client.exe", File.ReadAllText(command));
             Assert.True(Directory.Exists(Path.Combine(home, "VelmeRel", "Rehabilitation", "Thumbnail")));
             Assert.False(Directory.Exists(Path.Combine(download, "DrSpeech-S43")));
 
