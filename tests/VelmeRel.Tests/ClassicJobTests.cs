@@ -86,9 +86,9 @@ namespace VelmeRel.Tests
                     Assert.Fail("the client did not end");
                 }
             }
-            // The updater may log after the client has gone.
+            // The updater may log after the client has gone: the log is read once it holds a whole line.
             string log = Path.Combine(home, "VelmeRel", "hosts.log");
-            WaitFor(() => File.Exists(log) && File.ReadAllText(log).Length > 0, "update.exe started");
+            WaitFor(() => File.Exists(log) && File.ReadAllText(log).EndsWith("\n"), "update.exe started");
             Assert.Equal(new[] { "update.exe velmerel" }, File.ReadAllLines(log));
         }
 
@@ -140,8 +140,11 @@ namespace VelmeRel.Tests
                 var again = new LoginForm();
                 again.Show();
                 Assert.Equal("patient01pw", Ctl(again, "stbPassword").Text);
-                WaitFor(() => c.Main != null, "the automatic login");
-                Assert.Equal("张小明", Ctl(c.Main, "lbAccount").Text);
+                // The first login window logs in automatically too when its one check came after the box was ticked:
+                // the main window read is the one this login window opened.
+                Func<MainForm> opened = () => Application.OpenForms.OfType<MainForm>().SingleOrDefault(f => !f.IsDisposed && Field<LoginForm>(f, "loginForm") == again);
+                WaitFor(() => opened() != null, "the automatic login");
+                Assert.Equal("张小明", Ctl(opened(), "lbAccount").Text);
             }
         }
 
@@ -337,10 +340,14 @@ namespace VelmeRel.Tests
                     Assert.Equal("继续", download.Text);
                 }
                 // One at a time: two downloads ending together may each save the versions file over the other's.
-                foreach (var (button, id, version) in new[] { (download, 201, "2.0.1"), (update, 202, "2.0.0") })
+                foreach (var (item, id, version) in new[] { (items[0], 201, "2.0.1"), (items[1], 202, "2.0.0") })
                 {
+                    Control button = Ctl(item, "btnStart");
                     Click(button);
-                    WaitFor(() => button.Text == "打开" && RecordHelper.GetCourseLocalVersion().Exists(v => v.ID == id && v.VersionNumber == version), "the courseware installed");
+                    // The versions file is read once the download has ended: its worker saves the file after showing
+                    // 打开, and a read at that moment makes that write fail.
+                    WaitFor(() => button.Text == "打开" && !Field<bool>(item, "_IsExecuting") && !Field<Thread>(Field<object>(item, "_DownloadFile"), "_Worker").IsAlive, "the courseware installed");
+                    Assert.Contains(RecordHelper.GetCourseLocalVersion(), v => v.ID == id && v.VersionNumber == version);
                 }
                 Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Speech", "201", "Start.exe")));
 
@@ -388,7 +395,6 @@ namespace VelmeRel.Tests
                     Assert.Equal("继续", training.Text);
                     Assert.Empty(Field<IList>(form, "downloadItems"));
                 }
-                // One at a time: two downloads ending together may each save the versions file over the other's.
                 foreach (var (button, id) in new[] { (training, 301), (homework, 302) })
                 {
                     Click(button);

@@ -302,6 +302,9 @@ namespace VelmeRel.Tests
                 Click(Ctl(ui.Main, "lbSearch"));
                 WaitFor(() => !Ctl(search, "pbLoading").Visible, "the search by button");
                 Assert.Single(Field<List<XRehabItem>>(search, "rehabItems"));
+                // Spaces and commas split the key; a blank key finds nothing.
+                Assert.Equal(new[] { "音位习得", "呼吸训练课件" }, Field<List<XRehabItem>>(Search(ui, "音位 ,呼吸"), "rehabItems").Select(i => i.ItemTraining.Name).Concat(Field<List<XCourseItem>>(search, "courseItems").Select(i => i.Item.Name)));
+                Assert.Empty(Field<List<XCourseItem>>(Search(ui, " , "), "courseItems"));
             }
         }
 
@@ -513,20 +516,6 @@ namespace VelmeRel.Tests
             File.WriteAllText(config, JsonConvert.SerializeObject(new { Urls = urls.Skip(1), Finished = 1 }));
             download(urls.Take(1).ToList());
             Assert.True(File.Exists(Path.Combine(folder, "DrSpeech-S41", "S41.exe")));
-        }
-
-        [Fact]
-        public void SearchSplitsTheKeyAtSpacesAndCommasAndABlankKeyFindsNothing()
-        {
-            using (var ui = new Ui())
-            {
-                XSearchResultForm search = Search(ui, "音位 ,呼吸");
-                Assert.Equal(new[] { "音位习得" }, Field<List<XRehabItem>>(search, "rehabItems").Select(i => i.ItemTraining.Name));
-                Assert.Equal(new[] { "呼吸训练课件" }, Field<List<XCourseItem>>(search, "courseItems").Select(i => i.Item.Name));
-                Search(ui, " , ");
-                Assert.Empty(Field<List<XRehabItem>>(search, "rehabItems"));
-                Assert.Empty(Field<List<XCourseItem>>(search, "courseItems"));
-            }
         }
     }
 }

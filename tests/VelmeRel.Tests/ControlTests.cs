@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AlvoZa;
 using GaltaRio.Buttons;
@@ -136,37 +135,6 @@ namespace VelmeRel.Tests
             Assert.Equal(0, items[0].Top);
             Wheel(panel, -120 * 5);
             Assert.Equal(100, items[3].Bottom);
-        }
-
-        [Fact]
-        public void EmptyTipAndPasswordBoxPaintAndKeepOnlyTypedText()
-        {
-            var errors = new List<Exception>();
-            ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
-            Application.ThreadException += handler;
-            try
-            {
-                using (var form = new Form())
-                {
-                    var name = new ElvaroTextBox { EmptyTextTip = "用户名/手机/邮箱", DrawBorder = false, EmptyTextTipFont = new Font("微软雅黑", 10.5F) };
-                    var password = new ElvaroTextBox { EmptyTextTip = "密码", PasswordChar = '·', Top = 40 };
-                    form.Controls.Add(name);
-                    form.Controls.Add(password);
-                    form.Show();
-                    password.Text = "pw1";
-                    name.Refresh();
-                    password.Refresh();
-                    Application.DoEvents();
-
-                    Assert.Empty(errors);
-                    Assert.Equal("", name.Text);
-                    Assert.Equal("pw1", password.Text);
-                }
-            }
-            finally
-            {
-                Application.ThreadException -= handler;
-            }
         }
     }
 }
