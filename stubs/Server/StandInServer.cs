@@ -213,8 +213,9 @@ namespace VelmeRel.StandIn.Server
                 {
                     reply = new Reply { Status = 500, Type = "text/plain", Body = Encoding.UTF8.GetBytes(e.ToString()) };
                 }
+                // Reached as a proxy, mono's client keeps the connection by Proxy-Connection, not by Connection.
                 byte[] top = Encoding.ASCII.GetBytes($"HTTP/1.1 {reply.Status} {(HttpStatusCode)reply.Status}\r\nContent-Type: {reply.Type}\r\n"
-                    + $"Content-Length: {reply.Body.Length}\r\nConnection: close\r\n\r\n");
+                    + $"Content-Length: {reply.Body.Length}\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
                 stream.Write(top, 0, top.Length);
                 stream.Write(reply.Body, 0, reply.Body.Length);
             }
