@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -540,23 +539,17 @@ namespace VelmeRel.Tests
 
         /// <summary>
         /// The login window with no remembered accounts or module versions, a download folder and a host log of its
-        /// own (the programs it starts see a HOME of their own; all put back afterwards), and the harness Ui's watcher
-        /// of modal windows: each is noted in Seen (a MessageForm or a message box by its text, another window by its
-        /// type name), then given to the latest Modal's action or closed.
+        /// own (the programs it starts see a HOME of their own; all put back afterwards), watched for modal windows as
+        /// the harness's ModalWatcher does: a message box is closed.
         /// </summary>
-        private sealed class Classic : IDisposable
+        private sealed class Classic : ModalWatcher, IDisposable
         {
             public readonly LoginForm Login;
-            public readonly List<string> Seen = new List<string>();
 
             private static readonly string[] Cleared = { RecordHelper.UserFilePath, RecordHelper.AssessmentLocalVersionPath, RecordHelper.CourseLocalVersionPath, RecordHelper.RehabilitationLocalVersionPath };
             private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
             private readonly string download = Setting.DownloadFilePath, home = TestEnv.NewFolder();
             private readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-            private readonly HashSet<Form> handled = new HashSet<Form>();
-            private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
-            private Action<Form> drive;
-            private Exception error;
 
             public Classic(string login = null, string[] remembered = null)
             {
@@ -570,8 +563,7 @@ namespace VelmeRel.Tests
                     Array.ForEach(remembered ?? new string[0], n => RecordHelper.SaveAccount(new LoginAccount { LoginName = n }));
                     Setting.DownloadFilePath = TestEnv.NewFolder();
                     Environment.SetEnvironmentVariable("HOME", home);
-                    watcher.Tick += (s, e) => Watch();
-                    watcher.Start();
+                    StartWatching();
                     Login = new LoginForm();
                     Login.Show();
                     WaitFor(() => Ctl(Login, "lbBottomInfo").Text.StartsWith("当前为最新版本"), "the update check");
@@ -629,55 +621,9 @@ namespace VelmeRel.Tests
                 return Application.OpenForms.OfType<MenuForm>().Single(f => !f.IsDisposed);
             }
 
-            public void Modal(Action open, Action<Form> drive)
+            protected override void Answer(Form box, string text)
             {
-                this.drive = drive;
-                error = null;
-                try
-                {
-                    open();
-                }
-                finally
-                {
-                    this.drive = null;
-                }
-                if (error != null)
-                {
-                    ExceptionDispatchInfo.Capture(error).Throw();
-                }
-            }
-
-            private void Watch()
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToList())
-                {
-                    bool box = f.GetType().Name == "MessageBoxForm";
-                    Seen.Add(box ? Field<string>(f, "msgbox_text") : f is MessageForm ? Ctl(f, "lbMessage").Text : f.GetType().Name);
-                    if (box || drive == null)
-                    {
-                        f.Close();
-                    }
-                    else
-                    {
-                        Action<Form> act = drive;
-                        drive = null;
-                        f.BeginInvoke((MethodInvoker)(() =>
-                        {
-                            try
-                            {
-                                act(f);
-                            }
-                            catch (Exception x)
-                            {
-                                error = x;
-                            }
-                            if (!f.IsDisposed && f.Visible && f.DialogResult == DialogResult.None)
-                            {
-                                f.Close();
-                            }
-                        }));
-                    }
-                }
+                box.Close();
             }
 
             /// <summary>
@@ -686,7 +632,7 @@ namespace VelmeRel.Tests
             /// </summary>
             public void Dispose()
             {
-                watcher.Dispose();
+                StopWatching();
                 Application.OpenForms.OfType<InnerBaseForm>().Except(before).ToList().ForEach(f => f.Close());
                 Application.OpenForms.Cast<Form>().Except(before).ToList().ForEach(f => f.Dispose());
                 Login?.Dispose();
