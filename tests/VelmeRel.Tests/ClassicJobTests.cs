@@ -600,8 +600,7 @@ namespace VelmeRel.Tests
             /// </summary>
             public List<string> Hosts(string exe)
             {
-                string log = Path.Combine(home, "VelmeRel", "hosts.log");
-                return (File.Exists(log) ? File.ReadAllLines(log) : new string[0]).Where(l => l == exe || l.StartsWith(exe + " ")).Select(l => l.Substring(exe.Length).Trim()).ToList();
+                return Harness.Hosts(exe, home);
             }
 
             /// <summary>
