@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -8,6 +9,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using VelmeRel.ClientTools.Model;
 using VelmeRel.ClientTools.Util;
 using VelmeRel.Dto.Basic;
+using VelmeRel.Dto.Client;
 using VelmeRel.Tools;
 using Xunit;
 
@@ -27,6 +29,17 @@ namespace VelmeRel.Tests
             Assert.NotEqual("密码 pass-1", cipher);
             Assert.Equal("密码 pass-1", CryptHelper.DESDecrypt(cipher));
             Assert.Null(CryptHelper.DESDecrypt("not base64 !"));
+        }
+
+        [Fact]
+        public void VersionsOfOneItemAreOneInAHashSetWhateverTheirTarget()
+        {
+            var set = new HashSet<object>
+            {
+                new CourseVersion { ID = 5, TargetVersionNumber = "1.0.0" }, new CourseVersion { ID = 5, TargetVersionNumber = "2.0.0" },
+                new RehabilitationVersion { ID = 5, TargetVersionNumber = "1.0.0" }, new RehabilitationVersion { ID = 5, TargetVersionNumber = "2.0.0" }
+            };
+            Assert.Equal(2, set.Count);
         }
 
         [Fact]

@@ -20,12 +20,12 @@ namespace VelmeRel.Dto.Client
         public string TargetVersionNumber { get; set; }
 
         /// <summary>
-        /// Hash text is type full name, "#", ID and TargetVersionNumber joined, e.g. ID 5 and
-        /// target "2.0.0" hash "VelmeRel.Dto.Client.CourseVersion#52.0.0".
+        /// Hash text is type full name, "#" and ID joined, as Equals matches on ID alone, e.g. ID 5
+        /// hashes "VelmeRel.Dto.Client.CourseVersion#5".
         /// </summary>
         public override int GetHashCode()
         {
-            return (MethodInfo.GetCurrentMethod().DeclaringType.FullName + "#" + ID + TargetVersionNumber).GetHashCode();
+            return (MethodInfo.GetCurrentMethod().DeclaringType.FullName + "#" + ID).GetHashCode();
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace VelmeRel.ClientTools.Util
             {
                 if (p.Id != currentPro.Id && GetProcessUserName(p.Id) == GetProcessUserName(currentPro.Id))
                 {
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/ ", @"\ ") == currentPro.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/ ", @"\ ") == p.MainModule.FileName)
                     {
                         try
                         {
