@@ -132,7 +132,7 @@ namespace AlvoZa
                         myPoint.Y += 1;
                         break;
                 }
-                Draw(g, e.ClipRectangle, _Radius, _CurDrawColor);
+                Draw(g, ClientRectangle, _Radius, _CurDrawColor);
                 using (var cbr = new SolidBrush(ForeColor))
                 {
                     g.DrawString(_Content, _ContentFont, cbr, myPoint);

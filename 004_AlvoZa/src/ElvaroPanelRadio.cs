@@ -81,8 +81,8 @@ namespace AlvoZa
             set
             {
                 _ImageUnSelected = value;
-                // The new image is shown at once, even if the radio is currently selected.
-                _Image.Image = value;
+                // The new image is shown at once, unless the radio is currently selected.
+                _Image.Image = _Selected ? ImageSelected : value;
             }
         }
         /// <summary>

@@ -92,6 +92,31 @@ namespace VelmeRel.Tests
         }
 
         [Fact]
+        public void SelectedButtonAndRadioKeepTheSelectedImage()
+        {
+            var button = new ElvaroButton { NormalImage = new Bitmap(1, 1), EnterImage = new Bitmap(1, 1), SelectedImage = new Bitmap(1, 1), Selected = true };
+            Raise(button, "OnMouseEnter", EventArgs.Empty);
+            Raise(button, "OnMouseLeave", EventArgs.Empty);
+            Assert.Same(button.SelectedImage, button.Image);
+
+            var radio = new ElvaroPanelRadio { ImageSelected = new Bitmap(1, 1), Selected = true };
+            radio.ImageUnSelected = new Bitmap(1, 1);
+            Assert.Same(radio.ImageSelected, ((PictureBox)typeof(ElvaroPanelRadio).GetField("_Image", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(radio)).Image);
+        }
+
+        [Fact]
+        public void PanelButtonPaintsItsWholeAreaWhenOnlyAPartIsRepainted()
+        {
+            var button = new ElvaroPanelButton { Size = new Size(100, 30), NormalColor = Color.Red, Content = "OK" };
+            using (var bitmap = new Bitmap(100, 30))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                Raise(button, "OnPaint", new PaintEventArgs(g, new Rectangle(50, 0, 50, 30)));
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(10, 15).ToArgb());
+            }
+        }
+
+        [Fact]
         public void PanelScrollsOnlyWithinTheRangeOfItsItems()
         {
             var panel = new ElvaroPanel { Size = new Size(200, 100), ScrollBarWidth = 5 };

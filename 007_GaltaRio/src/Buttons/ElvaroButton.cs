@@ -80,14 +80,13 @@ namespace GaltaRio.Buttons
         }
 
         /// <summary>
-        /// Leaving restores NormalImage even when Selected is true, so a selected button loses its
-        /// SelectedImage after a hover.
+        /// Leaving restores SelectedImage on a selected button and NormalImage on the others.
         /// </summary>
         public void PbButton_MouseLeave(object sender, System.EventArgs e)
         {
             if (Enabled)
             {
-                Image = NormalImage;
+                Image = _Selected ? SelectedImage : NormalImage;
             }
         }
 

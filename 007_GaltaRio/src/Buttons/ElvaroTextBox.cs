@@ -117,6 +117,7 @@ namespace GaltaRio.Buttons
                     else
                         TextRenderer.DrawText(g, _EmptyTextTip, _EmptyTextTipFont, ClientRectangle, Color.Gray, flags);
                 }
+                g.Dispose();
                 // DC must be released on the same window it came from.
                 m.Result = IntPtr.Zero;
                 ReleaseDC(m.HWnd, hDC);
