@@ -112,6 +112,19 @@ namespace VelmeRel.Tests
                     WebRequest.DefaultWebProxy = proxy;
                 }
                 Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
+                // The same when the token comes but the account does not; the window can be used again.
+                info.Text = "";
+                WebRequest.DefaultWebProxy = new TokenOnlyProxy();
+                try
+                {
+                    c.SignIn("patient01", "patient01pw");
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
+                Assert.True(Ctl(c.Login, "lbLogin").Enabled);
                 // A client account is told so; the notice page then goes to the shell, which mono cannot open.
                 Assert.Throws<Win32Exception>(() => c.SignIn("online01", "online01pw"));
                 Assert.Equal(new[] { "您好，你的帐号是“小小虎在线”类型账号，请下载最新小小虎在线客户端登录！" }, c.Seen);
@@ -145,6 +158,18 @@ namespace VelmeRel.Tests
                 WaitFor(() => opened() != null, "the automatic login");
                 Assert.Equal("张小明", Ctl(opened(), "lbAccount").Text);
             }
+        }
+
+        /// <summary>
+        /// Takes only the token requests to the stand-in, the others to a closed port.
+        /// </summary>
+        private sealed class TokenOnlyProxy : IWebProxy
+        {
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri u) => new Uri("http://127.0.0.1:" + (u.AbsolutePath.StartsWith("/token/") ? Port : 1));
+
+            public bool IsBypassed(Uri u) => false;
         }
 
         /// <summary>

@@ -147,7 +147,8 @@ namespace VelmeRel.Client.Forms
 
         private void StartDogDriverCheck()
         {
-            while (true)
+            // Polls until the driver is found or the window closes.
+            while (!this.IsApplicationClosed)
             {
                 if (DogDriverHelper.CheckDogDriverInstalled())
                 {
@@ -157,6 +158,7 @@ namespace VelmeRel.Client.Forms
                         Drive_DToolStripMenuItem.Enabled = false;
                         Active_AToolStripMenuItem.Enabled = true;
                     });
+                    return;
                 }
                 Thread.Sleep(500);
             }
@@ -165,9 +167,15 @@ namespace VelmeRel.Client.Forms
         // 多线程界面更新
         private void DelegateUpdate(MethodInvoker mi)
         {
-            // Once closing has begun, updates from the polling thread are dropped.
+            // Once closing has begun, updates from the polling thread are dropped; a close that comes between the
+            // check and the Invoke makes the Invoke throw, which drops the update too.
             if (this.IsApplicationClosed) return;
-            this.Invoke(mi);
+            try
+            {
+                this.Invoke(mi);
+            }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         protected override void Dispose(bool disposing)

@@ -233,7 +233,10 @@ namespace VelmeRel.Client.Forms
                 data.lpData = "ask:0";
                 SendMessage(p, 74, 0, ref data);
             });
-            while (ResponseNum < ptrList.Count && !HasCurAccountLogged)
+            // Each window answers from within the SendMessage above; one that has not answered within a second never
+            // will, so the wait ends there instead of freezing this window.
+            DateTime answerBy = DateTime.Now.AddSeconds(1);
+            while (ResponseNum < ptrList.Count && !HasCurAccountLogged && DateTime.Now < answerBy)
             {
                 Thread.Sleep(1);
             }
@@ -268,8 +271,15 @@ namespace VelmeRel.Client.Forms
                 return;
             }
             Program.Token = JsonConvert.DeserializeObject<string>(res);
-            Program.CurAccount = JsonConvert.DeserializeObject<DtoOutAccount>(WebHelper.Get("http://api.cloud-service.example/account/get?token=" + Program.Token));
-            var balance = JsonConvert.DeserializeObject<Decimal>(WebHelper.Get("http://api.cloud-service.example/balance/get?token=" + Program.Token));
+            string accountRes = WebHelper.Get("http://api.cloud-service.example/account/get?token=" + Program.Token);
+            string balanceRes = WebHelper.Get("http://api.cloud-service.example/balance/get?token=" + Program.Token);
+            if (accountRes == null || balanceRes == null)
+            {
+                UpdateUI(LoginState.NetError);
+                return;
+            }
+            Program.CurAccount = JsonConvert.DeserializeObject<DtoOutAccount>(accountRes);
+            var balance = JsonConvert.DeserializeObject<Decimal>(balanceRes);
             Program.CurAccountBalance = new AccountBalance()
             {
                 Id = Program.CurAccount.Id,

@@ -26,7 +26,7 @@ namespace VelmeRel.Client.Util
 			{
 				var userName = ProcessHelper.GetProcessUserName(process.Id);
 				var fileName = Assembly.GetExecutingAssembly().Location.Replace("/ ", "\\ ");
-				if (process.Id != currentProcess.Id && userName == processUserName && fileName == currentProcess.MainModule.FileName)
+				if (process.Id != currentProcess.Id && userName == processUserName && fileName == process.MainModule.FileName)
 					try
 					{
 						process.Kill();
