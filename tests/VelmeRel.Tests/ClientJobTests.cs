@@ -496,6 +496,34 @@ namespace VelmeRel.Tests
         }
 
         [Fact]
+        public void ThumbnailThatFailsToDownloadLeavesNoFileAndTheNextIsStillSaved()
+        {
+            string missing = "http://download.rehab-portal.example/Thumbnail/none.png", there = "http://download.rehab-portal.example/Thumbnail/rehab301.png";
+            RecordHelper.SaveAssessmentThumbnails(new List<DtoOutAssessment> { new DtoOutAssessment { ID = 90, Thumbnail = missing }, new DtoOutAssessment { ID = 91, Thumbnail = there } });
+            RecordHelper.SaveRehabilitationThumbnails(new List<DtoRehabilitation> { new DtoRehabilitation { ID = 90, Thumbnail = missing }, new DtoRehabilitation { ID = 91, Thumbnail = there } });
+            foreach (string folder in new[] { RecordHelper.AssessmentThumbnailDirectoryPath, RecordHelper.RehabilitationThumbnailDirectoryPath })
+            {
+                Assert.Equal(new[] { "91_rehab301.png" }, Directory.GetFiles(folder, "9?_*").Select(Path.GetFileName));
+                File.Delete(Path.Combine(folder, "91_rehab301.png"));
+            }
+        }
+
+        [Fact]
+        public void DownloadFolderOnAnAbsentDriveHasNoRoom()
+        {
+            string download = Setting.DownloadFilePath;
+            Setting.DownloadFilePath = "Q:\\VelmeRel";
+            try
+            {
+                Assert.False(RecordHelper.HasEnoughCapacity());
+            }
+            finally
+            {
+                Setting.DownloadFilePath = download;
+            }
+        }
+
+        [Fact]
         public void DownloadResumesAfterThePackagesItsConfigCountsAndRestartsForOtherUrls()
         {
             string folder = TestEnv.NewFolder(), config = Path.Combine(folder, "item.config");

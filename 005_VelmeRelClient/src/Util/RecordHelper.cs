@@ -326,8 +326,8 @@ namespace VelmeRel.Client.Util
             DriveInfo drive = DriveInfo.GetDrives().Where(m => m.Name.StartsWith(curdriver)).FirstOrDefault();
 
             // 5368709120 bytes is 5 × 1024³, so 5 GiB. This is a lower bar than the 20 GiB used
-            // when picking the default drive.
-            return (drive.TotalFreeSpace > 5368709120);
+            // when picking the default drive. A drive that is absent or not ready has no room.
+            return (drive != null && drive.IsReady && drive.TotalFreeSpace > 5368709120);
 
         }
 
@@ -367,21 +367,26 @@ namespace VelmeRel.Client.Util
 
         public static bool SaveAssessmentLocalVersion(AssessmentVersion v)
         {
-            if (!File.Exists(AssessmentLocalVersionPath))
-                File.Create(AssessmentLocalVersionPath).Dispose();
-
-            // Any stored entry with the same UID is replaced and the new one goes to the end. If
-            // the file is written only this way, it holds at most one entry per UID.
-            List<AssessmentVersion> list = GetAssessmentLocalVersion();
-            list.RemoveAll(m => m.UID == v.UID);
-            list.Add(v);
-            using (StreamWriter sw = new StreamWriter(AssessmentLocalVersionPath))
+            // The whole read-modify-write is locked: assessments download and save side by side.
+            lock (_AssessmentLock)
             {
-                string json = JsonConvert.SerializeObject(list);
-                sw.Write(json);
-                return true;
+                if (!File.Exists(AssessmentLocalVersionPath))
+                    File.Create(AssessmentLocalVersionPath).Dispose();
+
+                // Any stored entry with the same UID is replaced and the new one goes to the end. If
+                // the file is written only this way, it holds at most one entry per UID.
+                List<AssessmentVersion> list = GetAssessmentLocalVersion();
+                list.RemoveAll(m => m.UID == v.UID);
+                list.Add(v);
+                using (StreamWriter sw = new StreamWriter(AssessmentLocalVersionPath))
+                {
+                    string json = JsonConvert.SerializeObject(list);
+                    sw.Write(json);
+                    return true;
+                }
             }
         }
+        private static Object _AssessmentLock = new object();
 
         public static List<AssessmentVersion> GetAssessmentLocalVersion()
         {
@@ -451,14 +456,22 @@ namespace VelmeRel.Client.Util
                 // don't overwrite each other, and GetAssessmentThumbnail must build the same name.
                 string localpath = Path.Combine(AssessmentThumbnailDirectoryPath, m.ID + "_" + Path.GetFileName(m.Thumbnail));
                 // A file already on disk is never refreshed, even if the remote image changed
-                // under the same name.
+                // under the same name. Downloads go to a ".part" file renamed once whole, so a
+                // partial or failed download is never loaded and is tried again the next time.
                 if (!File.Exists(localpath))
                 {
                     if (m.Thumbnail.StartsWith("http://download.rehab-portal.example"))
                     {
-                        // This call is outside the try, so an exception here is not logged and
-                        // ends the loop for the remaining items.
-                        DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
+                        // A failure is logged and the loop goes on with the remaining items.
+                        try
+                        {
+                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
+                            File.Move(localpath + ".part", localpath);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Write("Function:SaveAssessmentThumbnails;Exception:" + ex.ToString());
+                        }
                     }
                     else
                     {
@@ -468,7 +481,19 @@ namespace VelmeRel.Client.Util
                             // This returns before the file is written. Until it finishes,
                             // GetAssessmentThumbnail finds no file and fetches the image from the
                             // network.
-                            wclient.DownloadFileAsync(new Uri(m.Thumbnail), localpath);
+                            wclient.DownloadFileCompleted += (s, e) =>
+                            {
+                                try
+                                {
+                                    if (e.Error == null && !e.Cancelled)
+                                        File.Move(localpath + ".part", localpath);
+                                }
+                                catch (Exception ex)
+                                {
+                                    LogHelper.Write("Function:SaveAssessmentThumbnails;Exception:" + ex.ToString());
+                                }
+                            };
+                            wclient.DownloadFileAsync(new Uri(m.Thumbnail), localpath + ".part");
                         }
                         catch (Exception ex)
                         {
@@ -556,17 +581,18 @@ namespace VelmeRel.Client.Util
         }
         public static bool SaveCourseLocalVersion(CourseVersion v)
         {
-            if (!File.Exists(CourseLocalVersionPath))
-                File.Create(CourseLocalVersionPath).Dispose();
-
-            List<CourseVersion> list = GetCourseLocalVersion();
-            // Same replace-then-append rule as the assessment local list, keyed on ID instead of
-            // UID.
-            list.RemoveAll(m => m.ID == v.ID);
-            list.Add(v);
-
+            // The whole read-modify-write is locked: courses download and save side by side.
             lock (_CourseLock)
             {
+                if (!File.Exists(CourseLocalVersionPath))
+                    File.Create(CourseLocalVersionPath).Dispose();
+
+                List<CourseVersion> list = GetCourseLocalVersion();
+                // Same replace-then-append rule as the assessment local list, keyed on ID instead of
+                // UID.
+                list.RemoveAll(m => m.ID == v.ID);
+                list.Add(v);
+
                 using (StreamWriter sw = new StreamWriter(CourseLocalVersionPath))
                 {
                     string json = JsonConvert.SerializeObject(list);
@@ -639,7 +665,15 @@ namespace VelmeRel.Client.Util
                     {
                         if (m.Thumbnail.StartsWith("http://download.rehab-portal.example"))
                         {
-                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
+                            try
+                            {
+                                DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
+                                File.Move(localpath + ".part", localpath);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogHelper.Write("Function:SaveCourseThumbnails;Exception:" + ex.ToString());
+                            }
                             // Progress is reported once per course on every path (skipped,
                             // downloaded, or failed and logged), so the reports total
                             // courses.Count when the loop completes.
@@ -651,8 +685,11 @@ namespace VelmeRel.Client.Util
                         }
                         try
                         {
+                            // Downloaded under a ".part" name and renamed once whole, as the
+                            // assessment thumbnails are.
                             WebClient wclient = new WebClient();
-                            wclient.DownloadFile(new Uri(m.Thumbnail), localpath);
+                            wclient.DownloadFile(new Uri(m.Thumbnail), localpath + ".part");
+                            File.Move(localpath + ".part", localpath);
                         }
                         catch (Exception ex)
                         {
@@ -807,7 +844,17 @@ namespace VelmeRel.Client.Util
                 {
                     if (m.Thumbnail.StartsWith("http://download.rehab-portal.example"))
                     {
-                        DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
+                        // Downloaded under a ".part" name and renamed once whole, as the assessment
+                        // thumbnails are; a failure is logged.
+                        try
+                        {
+                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
+                            File.Move(localpath + ".part", localpath);
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Write("Function:SaveRehabilitationThumbnails;Exception:" + ex.ToString());
+                        }
                         // Reported here because the return below skips the report at the end of
                         // the lambda.
                         if (UpdateProgress != null)
@@ -817,7 +864,8 @@ namespace VelmeRel.Client.Util
                     try
                     {
                         WebClient wclient = new WebClient();
-                        wclient.DownloadFile(new Uri(m.Thumbnail), localpath);
+                        wclient.DownloadFile(new Uri(m.Thumbnail), localpath + ".part");
+                        File.Move(localpath + ".part", localpath);
                     }
                     catch (Exception ex)
                     {
