@@ -445,6 +445,16 @@ namespace VelmeRel.Tests
                 Assert.Equal("您的余额不足！", info.Text);
                 WaitFor(() => !Field<BackgroundWorker>(form, "bkWork").IsBusy, "the check ended");
                 Assert.Null(Field<string>(form, "curLaunchAppPath"));
+
+                // A check that throws (an answer that is not JSON) and a launch file that fails to download are told as a
+                // network failure; nothing is opened and the window stays.
+                Action<string, EventArgs> ended = (handler, e) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+                ended("BkWork_RunWorkerCompleted", new RunWorkerCompletedEventArgs(null, new FormatException(), false));
+                Assert.Equal("您当前的网络不佳，请稍后再试！", info.Text);
+                info.Text = "";
+                ended("WebClient_DownloadFileCompleted", new AsyncCompletedEventArgs(new WebException(), false, null));
+                Assert.Equal("您当前的网络不佳，请稍后再试！", info.Text);
+                Assert.False(form.IsDisposed);
             }
         }
 

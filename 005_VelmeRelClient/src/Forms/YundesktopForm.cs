@@ -15,8 +15,8 @@ namespace VelmeRel.Client.Forms {
         private string LaunchAppDirectory = null;
         private string curLaunchAppPath = null;
 
-        private bool IsCitrixReceiverInstalling = false;
-        private bool IsCitrixReceiverInstallSucceed = false;
+        private volatile bool IsCitrixReceiverInstalling = false;
+        private volatile bool IsCitrixReceiverInstallSucceed = false;
 
         private BackgroundWorker bkWork = new BackgroundWorker();
         private WebClient webClient = new WebClient();
@@ -105,6 +105,7 @@ namespace VelmeRel.Client.Forms {
             }
             else if (result.Contains("ErrCode")) {
                 ErrorInfo ei = Newtonsoft.Json.JsonConvert.DeserializeObject<ErrorInfo>(result);
+                this.bkWork.ReportProgress(0, ei);
                 return;
             }
             string launchAppUrl = Newtonsoft.Json.JsonConvert.DeserializeObject<string>(result);
@@ -136,8 +137,18 @@ namespace VelmeRel.Client.Forms {
                 this.lbInfo.Hide();
                 this.pbLoading.Show();
             }
+            else if (e.UserState is ErrorInfo) {
+                this.lbInfo.Show();
+                this.lbInfo.Text = ((ErrorInfo)e.UserState).ErrMsg;
+            }
         }
         private void BkWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            // DoWork threw (for example on an answer that is not JSON): reading Result would throw it again.
+            if (e.Error != null) {
+                this.lbInfo.Show();
+                this.lbInfo.Text = "您当前的网络不佳，请稍后再试！";
+                return;
+            }
             string launchAppUrl = e.Result as string;
             if (!string.IsNullOrWhiteSpace(launchAppUrl)) {
                 this.curLaunchAppPath = Path.Combine(this.LaunchAppDirectory,
@@ -147,11 +158,17 @@ namespace VelmeRel.Client.Forms {
         }
 
         private void CitrixReceiverInstallFinished(IAsyncResult ar) {
-            this.IsCitrixReceiverInstalling = false;
+            // The result is set before the flag the worker waits on, so the worker reads it set.
             this.IsCitrixReceiverInstallSucceed = CitrixHelper.CheckCitrixInstalled();
+            this.IsCitrixReceiverInstalling = false;
         }
 
         private void WebClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e) {
+            if (e.Error != null || e.Cancelled) {
+                this.lbInfo.Show();
+                this.lbInfo.Text = "您当前的网络不佳，请稍后再试！";
+                return;
+            }
             try {
                 Process.Start(this.curLaunchAppPath);
                 Thread.Sleep(500);
