@@ -196,7 +196,10 @@ namespace VelmeRel.Tests
                     Click(Ctl(c.Login, "pbArrow"));
                     return Field<List<LoginUserItem>>(Application.OpenForms.OfType<UserListForm>().Single(f => !f.IsDisposed), "itemlist");
                 };
-                Click(list()[1]);
+                // Each account has a separator line in the pixel row below it.
+                List<LoginUserItem> items = list();
+                Assert.All(items, i => Assert.Contains(i.Parent.Controls.OfType<Label>(), l => l.Top == i.Bottom && l.Height == 1));
+                Click(items[1]);
                 Assert.Equal("parent01", name.Text);
                 Assert.Empty(Application.OpenForms.OfType<UserListForm>());
 
@@ -300,6 +303,8 @@ namespace VelmeRel.Tests
                 AssessmentForm form = Assessments(c);
                 Func<IEnumerable<string>> shown = () => Ctl(form, "plContent").Controls.OfType<AssessmentItem>().Select(i => i.Item.ThirdLevelName);
                 Assert.Equal(new[] { "呼吸功能评估", "发声功能评估" }, shown());
+                // Rows are as wide before any resize as after one.
+                Assert.All(Field<List<AssessmentItem>>(form, "itemList"), i => Assert.Equal(Ctl(form, "plContent").Width - 40, i.Width));
                 AssessmentItem item = Field<List<AssessmentItem>>(form, "itemList")[0];
                 // School 10147 is one of the three with local upload.
                 Assert.True(Ctl(item, "btnUpload").Visible);
@@ -477,13 +482,20 @@ namespace VelmeRel.Tests
                     });
                     Assert.Equal(chosen + "\\VelmeRel", Ctl(f, "tbDirectory").Text);
                     Assert.Equal(chosen + "\\VelmeRel", RecordHelper.GetSetting().DownloadFilePath);
+                    // A folder already named for the application is taken as it is.
+                    c.Modal(() => Click(Ctl(f, "btnChangeDir")), browser =>
+                    {
+                        Field<FolderBrowserDialog>(browser, "owner").SelectedPath = chosen + "\\VelmeRel";
+                        browser.DialogResult = DialogResult.OK;
+                    });
+                    Assert.Equal(chosen + "\\VelmeRel", Ctl(f, "tbDirectory").Text);
                     Click(Ctl(f, "btnDefault"));
                     Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
                     Setting.DownloadFilePath = download;
                     c.Modal(() => Click(Ctl(f, "btnAssessment")), yn => Click(Ctl(yn, "btnOK")));
                 });
                 // DialogForm is mono's folder browser.
-                Assert.Equal(new[] { "SettingForm", "DialogForm", "您确定重置精准评估模块？", "重置成功，点击确定重启软件！" }, c.Seen);
+                Assert.Equal(new[] { "SettingForm", "DialogForm", "DialogForm", "您确定重置精准评估模块？", "重置成功，点击确定重启软件！" }, c.Seen);
                 Assert.DoesNotContain(gone, File.Exists);
                 Assert.All(kept, f => Assert.True(File.Exists(f)));
                 WaitFor(() => main.IsDisposed && c.Login.Visible, "the login window again");

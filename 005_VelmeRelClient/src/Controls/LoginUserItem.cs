@@ -58,11 +58,17 @@ namespace VelmeRel.Client.Controls
 			bool isMouseEnter = this.IsMouseEnter;
 			if (isMouseEnter)
 			{
-				graphics.DrawString(this.LoginName, new Font("微软雅黑", 12f), Brushes.Black, new PointF(45f, 8f));
+				using (Font font = new Font("微软雅黑", 12f))
+				{
+					graphics.DrawString(this.LoginName, font, Brushes.Black, new PointF(45f, 8f));
+				}
 			}
 			else
 			{
-				graphics.DrawString(this.LoginName, new Font("微软雅黑", 10f), Brushes.Black, new PointF(45f, 10f));
+				using (Font font = new Font("微软雅黑", 10f))
+				{
+					graphics.DrawString(this.LoginName, font, Brushes.Black, new PointF(45f, 10f));
+				}
 			}
 		}
 
@@ -72,6 +78,10 @@ namespace VelmeRel.Client.Controls
 			if (flag)
 			{
 				this.components.Dispose();
+			}
+			if (disposing)
+			{
+				this.Avatar.Dispose();
 			}
 			base.Dispose(disposing);
 		}

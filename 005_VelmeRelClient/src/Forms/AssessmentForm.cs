@@ -95,8 +95,8 @@ namespace VelmeRel.Client.Forms
             {
                 itemList.ForEach(m =>
                     {
-                        // Items are created at the full content width and are only narrowed on
-                        // resize. For example, 847 - 40 = 807.
+                        // Items are created, and kept on resize, 40 px narrower than the content
+                        // panel. For example, 847 - 40 = 807.
                         m.Width = plContent.Width - 40;
                     });
             };
@@ -171,7 +171,7 @@ namespace VelmeRel.Client.Forms
                             {
                                 AssessmentItem item = new AssessmentItem(this, m, sv, lv)
                                 {
-                                    Size = new Size(this.plContent.Width, 120)
+                                    Size = new Size(this.plContent.Width - 40, 120)
                                 };
                                 this.itemList.Add(item);
                             }

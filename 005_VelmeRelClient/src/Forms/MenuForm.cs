@@ -43,14 +43,20 @@ namespace VelmeRel.Client.Forms
             {
                 Dispose();
                 Close();
-                new SettingForm(mainForm).ShowDialog();
+                using (SettingForm settingForm = new SettingForm(mainForm))
+                {
+                    settingForm.ShowDialog();
+                }
             };
 
             lbAbout.Click += delegate
             { 
                 Dispose();
                 Close();
-                new XAboutForm().ShowDialog();
+                using (XAboutForm aboutForm = new XAboutForm())
+                {
+                    aboutForm.ShowDialog();
+                }
             };
 
             lbActive.Click += delegate

@@ -68,8 +68,9 @@ namespace VelmeRel.Client.Forms
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
                     string path = fbd.SelectedPath;
-                    // Makes sure a separator comes before the appended folder name.
-                    if (!path.EndsWith("\\")) 
+                    // Makes sure a separator comes before the appended folder name; a folder already
+                    // named for the application is kept as it is.
+                    if (!path.EndsWith("\\") && !path.EndsWith("VelmeRel")) 
                     {
                         path += "\\";
                     }
@@ -83,6 +84,7 @@ namespace VelmeRel.Client.Forms
                     Program.CurSetting.DownloadFilePath = path;
                     RecordHelper.SaveSetting(Program.CurSetting);
                 }
+                fbd.Dispose();
             };
             btnDefault.Click += (s, e) =>
             {

@@ -39,6 +39,7 @@ namespace VelmeRel.Client.Forms {
                         RecordHelper.DelAccount(localAccounts[itemlist.IndexOf(m)]);
                         loginForm.UpdateLocalAccounts();
                     }
+                    ynForm.Dispose();
                 };
             });
         }
@@ -55,7 +56,7 @@ namespace VelmeRel.Client.Forms {
                 this.Controls.Add(tmp);
 
                 Label lbLine = new Label {
-                    Location = new System.Drawing.Point(1, tmp.Bottom + 1),
+                    Location = new System.Drawing.Point(1, tmp.Bottom),
                     Size = new System.Drawing.Size(tmp.Width, 1),
                     BackColor = System.Drawing.Color.LightGray
                 };

@@ -6,8 +6,10 @@ namespace VelmeRel.Client.Util
     {
         public static bool CheckRegistredOcxOrDll(string clsid)
         {
-            var subKey = Registry.ClassesRoot.OpenSubKey(clsid);
-            return subKey != null;
+            using (var subKey = Registry.ClassesRoot.OpenSubKey(clsid))
+            {
+                return subKey != null;
+            }
         }
     }
 }
