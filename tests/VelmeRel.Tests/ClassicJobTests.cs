@@ -112,6 +112,19 @@ namespace VelmeRel.Tests
                     WebRequest.DefaultWebProxy = proxy;
                 }
                 Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
+                // The same when the token comes but the account does not; the window can be used again.
+                info.Text = "";
+                WebRequest.DefaultWebProxy = new TokenOnlyProxy();
+                try
+                {
+                    c.SignIn("patient01", "patient01pw");
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
+                Assert.True(Ctl(c.Login, "lbLogin").Enabled);
                 // A client account is told so; the notice page then goes to the shell, which mono cannot open.
                 Assert.Throws<Win32Exception>(() => c.SignIn("online01", "online01pw"));
                 Assert.Equal(new[] { "您好，你的帐号是“小小虎在线”类型账号，请下载最新小小虎在线客户端登录！" }, c.Seen);
@@ -148,6 +161,18 @@ namespace VelmeRel.Tests
         }
 
         /// <summary>
+        /// Takes only the token requests to the stand-in, the others to a closed port.
+        /// </summary>
+        private sealed class TokenOnlyProxy : IWebProxy
+        {
+            public ICredentials Credentials { get; set; }
+
+            public Uri GetProxy(Uri u) => new Uri("http://127.0.0.1:" + (u.AbsolutePath.StartsWith("/token/") ? Port : 1));
+
+            public bool IsBypassed(Uri u) => false;
+        }
+
+        /// <summary>
         /// Hands a window WM_COPYDATA as another window's SendMessage would.
         /// </summary>
         private static void Probe(Form to, string text, IntPtr from)
@@ -171,7 +196,10 @@ namespace VelmeRel.Tests
                     Click(Ctl(c.Login, "pbArrow"));
                     return Field<List<LoginUserItem>>(Application.OpenForms.OfType<UserListForm>().Single(f => !f.IsDisposed), "itemlist");
                 };
-                Click(list()[1]);
+                // Each account has a separator line in the pixel row below it.
+                List<LoginUserItem> items = list();
+                Assert.All(items, i => Assert.Contains(i.Parent.Controls.OfType<Label>(), l => l.Top == i.Bottom && l.Height == 1));
+                Click(items[1]);
                 Assert.Equal("parent01", name.Text);
                 Assert.Empty(Application.OpenForms.OfType<UserListForm>());
 
@@ -275,6 +303,8 @@ namespace VelmeRel.Tests
                 AssessmentForm form = Assessments(c);
                 Func<IEnumerable<string>> shown = () => Ctl(form, "plContent").Controls.OfType<AssessmentItem>().Select(i => i.Item.ThirdLevelName);
                 Assert.Equal(new[] { "呼吸功能评估", "发声功能评估" }, shown());
+                // Rows are as wide before any resize as after one.
+                Assert.All(Field<List<AssessmentItem>>(form, "itemList"), i => Assert.Equal(Ctl(form, "plContent").Width - 40, i.Width));
                 AssessmentItem item = Field<List<AssessmentItem>>(form, "itemList")[0];
                 // School 10147 is one of the three with local upload.
                 Assert.True(Ctl(item, "btnUpload").Visible);
@@ -420,6 +450,16 @@ namespace VelmeRel.Tests
                 Assert.Equal("您的余额不足！", info.Text);
                 WaitFor(() => !Field<BackgroundWorker>(form, "bkWork").IsBusy, "the check ended");
                 Assert.Null(Field<string>(form, "curLaunchAppPath"));
+
+                // A check that throws (an answer that is not JSON) and a launch file that fails to download are told as a
+                // network failure; nothing is opened and the window stays.
+                Action<string, EventArgs> ended = (handler, e) => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+                ended("BkWork_RunWorkerCompleted", new RunWorkerCompletedEventArgs(null, new FormatException(), false));
+                Assert.Equal("您当前的网络不佳，请稍后再试！", info.Text);
+                info.Text = "";
+                ended("WebClient_DownloadFileCompleted", new AsyncCompletedEventArgs(new WebException(), false, null));
+                Assert.Equal("您当前的网络不佳，请稍后再试！", info.Text);
+                Assert.False(form.IsDisposed);
             }
         }
 
@@ -442,13 +482,20 @@ namespace VelmeRel.Tests
                     });
                     Assert.Equal(chosen + "\\VelmeRel", Ctl(f, "tbDirectory").Text);
                     Assert.Equal(chosen + "\\VelmeRel", RecordHelper.GetSetting().DownloadFilePath);
+                    // A folder already named for the application is taken as it is.
+                    c.Modal(() => Click(Ctl(f, "btnChangeDir")), browser =>
+                    {
+                        Field<FolderBrowserDialog>(browser, "owner").SelectedPath = chosen + "\\VelmeRel";
+                        browser.DialogResult = DialogResult.OK;
+                    });
+                    Assert.Equal(chosen + "\\VelmeRel", Ctl(f, "tbDirectory").Text);
                     Click(Ctl(f, "btnDefault"));
                     Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
                     Setting.DownloadFilePath = download;
                     c.Modal(() => Click(Ctl(f, "btnAssessment")), yn => Click(Ctl(yn, "btnOK")));
                 });
                 // DialogForm is mono's folder browser.
-                Assert.Equal(new[] { "SettingForm", "DialogForm", "您确定重置精准评估模块？", "重置成功，点击确定重启软件！" }, c.Seen);
+                Assert.Equal(new[] { "SettingForm", "DialogForm", "DialogForm", "您确定重置精准评估模块？", "重置成功，点击确定重启软件！" }, c.Seen);
                 Assert.DoesNotContain(gone, File.Exists);
                 Assert.All(kept, f => Assert.True(File.Exists(f)));
                 WaitFor(() => main.IsDisposed && c.Login.Visible, "the login window again");
