@@ -322,6 +322,13 @@ namespace VelmeRel.Tests
             using (var c = new Classic("patient01"))
             {
                 RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 202, VersionNumber = "1.0.0" });
+                // Courses name their sub-class by its class ID (11, 12, 21), not by its place among its siblings. 203 has
+                // its newest version here but none on the server's list.
+                List<DtoOutCourse> courses = RecordHelper.GetCourseItems();
+                courses.ForEach(m => m.SecondLevelID += 10 * m.FirstLevelID);
+                RecordHelper.SaveCourseItems(courses);
+                RecordHelper.SaveCourseServerVersion(RecordHelper.GetCourseServerVersion().Where(v => v.ID != 203).ToList());
+                RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 203, VersionNumber = "1.3.0" });
                 var form = c.Open<CourseForm>("lbCourse");
                 WaitFor(() => Ctl(form, "plTop").Visible, "the courseware");
                 Control content = Ctl(form, "plContent"), sub = Ctl(form, "plSubClass");
@@ -360,6 +367,22 @@ namespace VelmeRel.Tests
                 Click(Ctl(form, "lbGroupItem2"));
                 Assert.Equal(new[] { "听觉察知训练课件" }, shown());
                 Assert.Equal(new[] { "听觉察知" }, sub.Controls.Cast<Control>().Select(l => l.Text));
+
+                // The server has no package newer than 203's: the download does not start and the button works again.
+                Click(Ctl(items[2], "btnStart"));
+                WaitFor(() => Field<object>(items[2], "_DownloadFile") != null && !Field<bool>(items[2], "_IsExecuting"), "the download not started");
+                Assert.Equal("下载", Ctl(items[2], "btnStart").Text);
+                // Opened again with no version of 203 at all, the window lists it and it installs.
+                form.Close();
+                File.Delete(RecordHelper.CourseLocalVersionPath);
+                form = c.Open<CourseForm>("lbCourse");
+                WaitFor(() => Ctl(form, "plTop").Visible, "the courseware again");
+                Click(Ctl(form, "lbGroupItem2"));
+                CourseItem hearing = Field<List<CourseItem>>(form, "itemList")[2];
+                Control open = Ctl(hearing, "btnStart");
+                Click(open);
+                WaitFor(() => open.Text == "打开" && !Field<bool>(hearing, "_IsExecuting") && !Field<Thread>(Field<object>(hearing, "_DownloadFile"), "_Worker").IsAlive, "203 installed");
+                Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Hearing", "203", "Start.exe")));
             }
         }
 

@@ -79,7 +79,7 @@ namespace VelmeRel.Client.Controls
 			{
 				this.localVersion = new CourseVersion
 				{
-					ID = this.serverVersion.ID
+					ID = this.Item.ID
 				};
 			}
 			this.InitializeComponent();
@@ -329,7 +329,7 @@ namespace VelmeRel.Client.Controls
 				{
 					this.UpdateUI();
 				});
-				this.localVersion.VersionNumber = this.serverVersion.VersionNumber;
+				this.localVersion.VersionNumber = this.serverVersion?.VersionNumber;
 				RecordHelper.SaveCourseLocalVersion(this.localVersion);
 				string text = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
 				{
@@ -392,6 +392,7 @@ namespace VelmeRel.Client.Controls
 				{
 					'_'
 				})[0] + this.Item.ID, rehabilitationFilePath, this._UpdateUrls, new Action<int, int>(this.UpdateProgress));
+				LoadState curState = this.CurState;
 				this.CurState = LoadState.Loading;
 				this.DelegateUpdate(delegate
 				{
@@ -400,8 +401,17 @@ namespace VelmeRel.Client.Controls
 				bool flag2 = !this._DownloadFile.Start();
 				if (!flag2)
 				{
-					this.localVersion.TargetVersionNumber = this.serverVersion.VersionNumber;
+					this.localVersion.TargetVersionNumber = this.serverVersion?.VersionNumber;
 					RecordHelper.SaveCourseLocalVersion(this.localVersion);
+					this._IsExecuting = false;
+				}
+				else
+				{
+					this.CurState = curState;
+					this.DelegateUpdate(delegate
+					{
+						this.UpdateUI();
+					});
 					this._IsExecuting = false;
 				}
 			}

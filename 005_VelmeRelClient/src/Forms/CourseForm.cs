@@ -182,13 +182,17 @@ namespace VelmeRel.Client.Forms
         }
         private void UpdateSubClassPanel(int firstclassid)
         {
+            // The labels shown so far are disposed with the fonts made for them.
+            this.plSubClass.Controls.OfType<AlvoZa.ElvaroGroupLabel>().ToList().ForEach(m =>
+            {
+                Font font = m.Font;
+                m.Dispose();
+                font.Dispose();
+            });
             this.plSubClass.Controls.Clear();
             var slist = this.classlist.Where(m => m.ParentID == firstclassid);
             int lastRight = 0;
-            // Tag holds the 1-based position among this parent's subclasses, not a class ID. The
-            // click filter compares SecondLevelID to it, so the order of classlist decides what
-            // each label shows.
-            int index = 1;
+            // Tag holds the subclass's class ID, which the click filter compares SecondLevelID to.
             foreach (var ss in slist)
             {
                 AlvoZa.ElvaroGroupLabel sgl = new AlvoZa.ElvaroGroupLabel
@@ -207,7 +211,7 @@ namespace VelmeRel.Client.Forms
                     ForeColorMouseEnter = Color.Teal,
                     BackColorSelected = Color.FromArgb(34, 122, 229),
                     ForeColorSelected = Color.White,
-                    Tag = index++
+                    Tag = ss.ClassID
                 };
                 this.plSubClass.Controls.Add(sgl);
                 lastRight = sgl.Right;
