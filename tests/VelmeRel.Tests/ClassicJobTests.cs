@@ -278,6 +278,15 @@ namespace VelmeRel.Tests
                 AssessmentItem item = Field<List<AssessmentItem>>(form, "itemList")[0];
                 // School 10147 is one of the three with local upload.
                 Assert.True(Ctl(item, "btnUpload").Visible);
+                // A package that does not unpack installs nothing: the item is to be downloaded again.
+                AssessmentVersion server = Field<AssessmentVersion>(item, "serverVersion");
+                string package = server.DownloadUrl;
+                server.DownloadUrl = "http://api.cloud-service.example/assessment/version";
+                Click(Ctl(item, "btnStart"));
+                WaitFor(() => c.Seen.Count == 1, "the failed install");
+                Assert.True(Ctl(item, "btnStart").Enabled);
+                Assert.Empty(RecordHelper.GetAssessmentLocalVersion());
+                server.DownloadUrl = package;
                 Install(item);
                 c.Modal(() => Click(Ctl(item, "btnStart")), f => { });
                 Assert.Empty(c.Hosts("Start.exe"));
@@ -290,7 +299,7 @@ namespace VelmeRel.Tests
                     Click(Ctl(f, "btnUpload"));
                     WaitFor(() => f.IsDisposed || !f.Visible, "the upload");
                 });
-                Assert.Equal(new[] { "您的余额不足！", "UploadForm", "上传成功！" }, c.Seen);
+                Assert.Equal(new[] { "安装失败，请重新下载！", "您的余额不足！", "UploadForm", "上传成功！" }, c.Seen);
 
                 Click(Ctl(form, "lbGroupItem2"));
                 Assert.Equal(new[] { "听觉察知评估" }, shown());
@@ -313,6 +322,11 @@ namespace VelmeRel.Tests
                 string args = c.WaitForHost("Start.exe", () => Click(Ctl(item, "btnStart")));
                 Assert.Matches("^[A-Za-z0-9+/=]+-20102-101-.*ALiYunOssUpload\\.exe$", args);
                 Assert.Empty(c.Seen);
+                // Its program gone, the item that was first installed here says so and installs it again.
+                File.Delete(Path.Combine(Setting.AssessmentDownloadPath, item.Item.Uid, "Start.exe"));
+                Click(Ctl(item, "btnStart"));
+                WaitFor(() => Ctl(item, "btnStart").Text == "开始评估", "the assessment installed again");
+                Assert.Equal(new[] { "该评估软件不存在，点击确定重新下载！" }, c.Seen);
             }
         }
 

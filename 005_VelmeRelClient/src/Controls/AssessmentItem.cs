@@ -53,6 +53,10 @@ namespace VelmeRel.Client.Controls
             localVersion = _localVersion;
             OrginState = localVersion == null ? LoadState.Waiting : (localVersion.VersionNumber == serverVersion.VersionNumber ? LoadState.Loaded : LoadState.ToBeUpdated);
             CurState = OrginState;
+            if (localVersion == null)  //用于首次安装时
+            {
+                localVersion = new AssessmentVersion { UID = serverVersion.UID };
+            }
             desFolder = Program.CurSetting.AssessmentDownloadPath;
             zipPath = Path.Combine(desFolder, serverVersion.UID + "-temp" + serverVersion.FileType);
 
@@ -175,12 +179,27 @@ namespace VelmeRel.Client.Controls
             }
 
             FileHelper.DelegateUncompressFile deler = new FileHelper.DelegateUncompressFile(FileHelper.UncompressFile);
-            deler.BeginInvoke(desFolder, zipPath, true, new AsyncCallback(UncompressFileFinished), null);
+            deler.BeginInvoke(desFolder, zipPath, true, new AsyncCallback(UncompressFileFinished), deler);
         } 
 
         private void UncompressFileFinished(IAsyncResult ar)
         {
             File.Delete(zipPath);
+            try
+            {
+                ((FileHelper.DelegateUncompressFile)ar.AsyncState).EndInvoke(ar);
+            }
+            catch
+            {
+                DelegateUpdate(new MethodInvoker(()=>{
+                    CurState = OrginState;
+                    btnStart.Enabled = true;
+                    btnStart.Text = OrginState == LoadState.Waiting ? "下载" : "更新";
+                    pBarDownload.Hide();
+                    new MessageForm("安装失败，请重新下载！").ShowDialog();
+                }));
+                return;
+            }
             RecordHelper.SaveAssessmentLocalVersion(serverVersion);
             DelegateUpdate(new MethodInvoker(()=>{
                 CurState = LoadState.Loaded;

@@ -46,6 +46,10 @@ namespace VelmeRel.Client.Controls
                 (localVersion.VersionNumber == serverVersion.VersionNumber ? LoadState.Loaded : LoadState.ToBeUpdated);
             CurState = OrginState;
             IsLastest = CurState == LoadState.Loaded;
+            if (localVersion == null)  //用于首次安装时
+            {
+                localVersion = new CourseVersion { ID = serverVersion.ID };
+            }
 
             desFolder = Program.CurSetting.CourseDownloadPath;
             zipPath = Path.Combine(desFolder, Course[serverVersion.ID] + "-temp" + serverVersion.FileType);
@@ -58,7 +62,7 @@ namespace VelmeRel.Client.Controls
         private void InitUI()
         {
             btnStart.Text = CurState == LoadState.Waiting ? "下载" : (CurState == LoadState.ToBeUpdated ? "更新" : "");
-            this.Visible = IsLastest;
+            this.Visible = !IsLastest;
         }
 
         private void RegisterEvent()
@@ -134,12 +138,27 @@ namespace VelmeRel.Client.Controls
             }
 
             FileHelper.DelegateUncompressFile deler = new FileHelper.DelegateUncompressFile(FileHelper.UncompressFile);
-            deler.BeginInvoke(desFolder, zipPath, true, new AsyncCallback(UncompressFileFinished), null);
+            deler.BeginInvoke(desFolder, zipPath, true, new AsyncCallback(UncompressFileFinished), deler);
         }
 
         private void UncompressFileFinished(IAsyncResult ar)
         {
             File.Delete(zipPath);
+            try
+            {
+                ((FileHelper.DelegateUncompressFile)ar.AsyncState).EndInvoke(ar);
+            }
+            catch
+            {
+                DelegateUpdate(new MethodInvoker(()=>{
+                    CurState = OrginState;
+                    btnStart.Enabled = true;
+                    btnStart.Text = OrginState == LoadState.Waiting ? "下载" : "更新";
+                    pBarDownload.Hide();
+                    new MessageForm("安装失败，请重新下载！").ShowDialog();
+                }));
+                return;
+            }
             RecordHelper.SaveCourseLocalVersion(serverVersion);
             DelegateUpdate(new MethodInvoker(()=>{
                 CurState = LoadState.Loaded;
