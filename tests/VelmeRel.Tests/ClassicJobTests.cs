@@ -417,6 +417,14 @@ namespace VelmeRel.Tests
         {
             using (var c = new Classic("patient01"))
             {
+                // Installed here: 311, which has no version on the server's list, and 312, for which the list names a
+                // version newer than the server's newest package.
+                List<RehabilitationVersion> server = RecordHelper.GetRehabilitationServerVersion();
+                server.RemoveAll(v => v.ID == 311);
+                server.Find(v => v.ID == 312).VersionNumber = "2.3.0";
+                RecordHelper.SaveRehabilitationServerVersion(server);
+                RecordHelper.SaveRehabilitationLocalVersion(new RehabilitationVersion { ID = 311, VersionNumber = "2.2.0" });
+                RecordHelper.SaveRehabilitationLocalVersion(new RehabilitationVersion { ID = 312, VersionNumber = "2.2.0" });
                 RehabilitationForm form = Rehabs(c, out List<RehabItem> rows);
                 Assert.Equal(new[] { "口部运动治疗", "音位习得" }, rows.Select(r => r.ItemTraining.Name));
                 RehabItem row = rows[0];
@@ -443,6 +451,15 @@ namespace VelmeRel.Tests
                 WaitFor(() => Process.GetProcessesByName("S41").Length == 0, "the training program ended");
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-302$", c.WaitForHost("S41Homework.exe", () => Click(homework)));
                 Assert.Empty(c.Seen);
+
+                // No package newer than 312's: the download does not start, its button works again and its place in the
+                // queue is freed.
+                Control update = Ctl(rows[1], "btnHkStart");
+                Assert.Equal("更新", update.Text);
+                Click(update);
+                WaitFor(() => Field<object>(rows[1], "_DownloadFileHomework") != null && !Field<bool>(rows[1], "_IsExecutingHomework"), "the download not started");
+                Assert.Equal("更新", update.Text);
+                Assert.Empty(Field<IList>(form, "downloadItems"));
             }
         }
 

@@ -77,7 +77,7 @@ namespace VelmeRel.Client.Controls
             this.localVersionHomework = _localVersionHk;
             this.serverVersionHomework = _serverVersionHk;
 
-            if (this.localVersionTraining == null)
+            if (this.localVersionTraining == null || this.serverVersionTraining == null)
             {
                 this.CurStateTraining = LoadState.Unload;
             }
@@ -91,14 +91,14 @@ namespace VelmeRel.Client.Controls
             }
             this.PreStateTraining = this.CurStateTraining;
 
-            if (this.localVersionTraining == null && this.serverVersionTraining != null)  //用于首次安装客户端时
+            if (this.localVersionTraining == null)  //用于首次安装客户端时
             {
-                this.localVersionTraining = new RehabilitationVersion { ID = this.serverVersionTraining.ID };
+                this.localVersionTraining = new RehabilitationVersion { ID = this.ItemTraining.ID };
             }
 
             if (ItemHomework != null)
             {
-                if (this.localVersionHomework == null)
+                if (this.localVersionHomework == null || this.serverVersionHomework == null)
                 {
                     this.CurStateHomework = LoadState.Unload;
                 }
@@ -261,6 +261,7 @@ namespace VelmeRel.Client.Controls
             if (this.ItemHomework == null || this.serverVersionHomework == null)
             {
                 this.btnMaStart.Location = this.btnHkStart.Location;
+                this.btnMaStart.Show();
                 this.pBarMaDownload.Location = this.pBarHkDownload.Location;
                 this.lbMaSpeed.Location = this.lbHkSpeed.Location;
 
@@ -374,7 +375,7 @@ namespace VelmeRel.Client.Controls
                     this.RemoveFromDownloadList(this, RehabItemType.Tarining);
                 }
 
-                localVersionTraining.VersionNumber = serverVersionTraining.VersionNumber;
+                localVersionTraining.VersionNumber = serverVersionTraining?.VersionNumber;
                 RecordHelper.SaveRehabilitationLocalVersion(localVersionTraining);
             }
         }
@@ -519,10 +520,20 @@ namespace VelmeRel.Client.Controls
             });
             if (!this._DownloadFileTraining.Start())
             {
+                this.CurStateTraining = this.PreStateTraining;
+                this.DelegateUpdate(delegate
+                {
+                    this.UpdateUI();
+                });
+                if (this.RemoveFromDownloadList != null)
+                {
+                    this.RemoveFromDownloadList(this, RehabItemType.Tarining);
+                }
+                this._IsExecutingTraining = false;
                 return;
             }
 
-            localVersionTraining.TargetVersionNumber = serverVersionTraining.VersionNumber;  //再次保存本地目标版本号
+            localVersionTraining.TargetVersionNumber = serverVersionTraining?.VersionNumber;  //再次保存本地目标版本号
             RecordHelper.SaveRehabilitationLocalVersion(localVersionTraining);
             this._IsExecutingTraining = false;
         }
@@ -557,6 +568,16 @@ namespace VelmeRel.Client.Controls
             });
             if (!this._DownloadFileHomework.Start())
             {
+                this.CurStateHomework = this.PreStateHomework;
+                this.DelegateUpdate(delegate
+                {
+                    this.UpdateUI(false);
+                });
+                if (this.RemoveFromDownloadList != null)
+                {
+                    this.RemoveFromDownloadList(this, RehabItemType.Homework);
+                }
+                this._IsExecutingHomework = false;
                 return;
             }
 
@@ -584,7 +605,7 @@ namespace VelmeRel.Client.Controls
             {
                 Thread.CurrentThread.IsBackground = true;
                 Thread.Sleep((GIndex = GIndex + 1) * 100);
-                List<string> urls = GetUrls(this.ItemHomework.EName);
+                List<string> urls = GetUrls(this.ItemHomework?.EName);
                 if (urls == null)
                 {
                     return;
