@@ -308,6 +308,15 @@ namespace VelmeRel.Tests
                 AssessmentItem item = Field<List<AssessmentItem>>(form, "itemList")[0];
                 // School 10147 is one of the three with local upload.
                 Assert.True(Ctl(item, "btnUpload").Visible);
+                // A package that does not unpack installs nothing: the item is to be downloaded again.
+                AssessmentVersion server = Field<AssessmentVersion>(item, "serverVersion");
+                string package = server.DownloadUrl;
+                server.DownloadUrl = "http://api.cloud-service.example/assessment/version";
+                Click(Ctl(item, "btnStart"));
+                WaitFor(() => c.Seen.Count == 1, "the failed install");
+                Assert.True(Ctl(item, "btnStart").Enabled);
+                Assert.Empty(RecordHelper.GetAssessmentLocalVersion());
+                server.DownloadUrl = package;
                 Install(item);
                 c.Modal(() => Click(Ctl(item, "btnStart")), f => { });
                 Assert.Empty(c.Hosts("Start.exe"));
@@ -320,7 +329,7 @@ namespace VelmeRel.Tests
                     Click(Ctl(f, "btnUpload"));
                     WaitFor(() => f.IsDisposed || !f.Visible, "the upload");
                 });
-                Assert.Equal(new[] { "您的余额不足！", "UploadForm", "上传成功！" }, c.Seen);
+                Assert.Equal(new[] { "安装失败，请重新下载！", "您的余额不足！", "UploadForm", "上传成功！" }, c.Seen);
 
                 Click(Ctl(form, "lbGroupItem2"));
                 Assert.Equal(new[] { "听觉察知评估" }, shown());
@@ -343,6 +352,11 @@ namespace VelmeRel.Tests
                 string args = c.WaitForHost("Start.exe", () => Click(Ctl(item, "btnStart")));
                 Assert.Matches("^[A-Za-z0-9+/=]+-20102-101-.*ALiYunOssUpload\\.exe$", args);
                 Assert.Empty(c.Seen);
+                // Its program gone, the item that was first installed here says so and installs it again.
+                File.Delete(Path.Combine(Setting.AssessmentDownloadPath, item.Item.Uid, "Start.exe"));
+                Click(Ctl(item, "btnStart"));
+                WaitFor(() => Ctl(item, "btnStart").Text == "开始评估", "the assessment installed again");
+                Assert.Equal(new[] { "该评估软件不存在，点击确定重新下载！" }, c.Seen);
             }
         }
 
@@ -352,6 +366,13 @@ namespace VelmeRel.Tests
             using (var c = new Classic("patient01"))
             {
                 RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 202, VersionNumber = "1.0.0" });
+                // Courses name their sub-class by its class ID (11, 12, 21), not by its place among its siblings. 203 has
+                // its newest version here but none on the server's list.
+                List<DtoOutCourse> courses = RecordHelper.GetCourseItems();
+                courses.ForEach(m => m.SecondLevelID += 10 * m.FirstLevelID);
+                RecordHelper.SaveCourseItems(courses);
+                RecordHelper.SaveCourseServerVersion(RecordHelper.GetCourseServerVersion().Where(v => v.ID != 203).ToList());
+                RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 203, VersionNumber = "1.3.0" });
                 var form = c.Open<CourseForm>("lbCourse");
                 WaitFor(() => Ctl(form, "plTop").Visible, "the courseware");
                 Control content = Ctl(form, "plContent"), sub = Ctl(form, "plSubClass");
@@ -390,6 +411,22 @@ namespace VelmeRel.Tests
                 Click(Ctl(form, "lbGroupItem2"));
                 Assert.Equal(new[] { "听觉察知训练课件" }, shown());
                 Assert.Equal(new[] { "听觉察知" }, sub.Controls.Cast<Control>().Select(l => l.Text));
+
+                // The server has no package newer than 203's: the download does not start and the button works again.
+                Click(Ctl(items[2], "btnStart"));
+                WaitFor(() => Field<object>(items[2], "_DownloadFile") != null && !Field<bool>(items[2], "_IsExecuting"), "the download not started");
+                Assert.Equal("下载", Ctl(items[2], "btnStart").Text);
+                // Opened again with no version of 203 at all, the window lists it and it installs.
+                form.Close();
+                File.Delete(RecordHelper.CourseLocalVersionPath);
+                form = c.Open<CourseForm>("lbCourse");
+                WaitFor(() => Ctl(form, "plTop").Visible, "the courseware again");
+                Click(Ctl(form, "lbGroupItem2"));
+                CourseItem hearing = Field<List<CourseItem>>(form, "itemList")[2];
+                Control open = Ctl(hearing, "btnStart");
+                Click(open);
+                WaitFor(() => open.Text == "打开" && !Field<bool>(hearing, "_IsExecuting") && !Field<Thread>(Field<object>(hearing, "_DownloadFile"), "_Worker").IsAlive, "203 installed");
+                Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Hearing", "203", "Start.exe")));
             }
         }
 
@@ -410,6 +447,14 @@ namespace VelmeRel.Tests
         {
             using (var c = new Classic("patient01"))
             {
+                // Installed here: 311, which has no version on the server's list, and 312, for which the list names a
+                // version newer than the server's newest package.
+                List<RehabilitationVersion> server = RecordHelper.GetRehabilitationServerVersion();
+                server.RemoveAll(v => v.ID == 311);
+                server.Find(v => v.ID == 312).VersionNumber = "2.3.0";
+                RecordHelper.SaveRehabilitationServerVersion(server);
+                RecordHelper.SaveRehabilitationLocalVersion(new RehabilitationVersion { ID = 311, VersionNumber = "2.2.0" });
+                RecordHelper.SaveRehabilitationLocalVersion(new RehabilitationVersion { ID = 312, VersionNumber = "2.2.0" });
                 RehabilitationForm form = Rehabs(c, out List<RehabItem> rows);
                 Assert.Equal(new[] { "口部运动治疗", "音位习得" }, rows.Select(r => r.ItemTraining.Name));
                 RehabItem row = rows[0];
@@ -436,6 +481,15 @@ namespace VelmeRel.Tests
                 WaitFor(() => Process.GetProcessesByName("S41").Length == 0, "the training program ended");
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-302$", c.WaitForHost("S41Homework.exe", () => Click(homework)));
                 Assert.Empty(c.Seen);
+
+                // No package newer than 312's: the download does not start, its button works again and its place in the
+                // queue is freed.
+                Control update = Ctl(rows[1], "btnHkStart");
+                Assert.Equal("更新", update.Text);
+                Click(update);
+                WaitFor(() => Field<object>(rows[1], "_DownloadFileHomework") != null && !Field<bool>(rows[1], "_IsExecutingHomework"), "the download not started");
+                Assert.Equal("更新", update.Text);
+                Assert.Empty(Field<IList>(form, "downloadItems"));
             }
         }
 
