@@ -149,7 +149,16 @@ namespace VelmeRel.Client.XForms
                 }
 
                 Program.Token = JsonConvert.DeserializeObject<String>(strResponse);
-                Program.CurAccount = JsonConvert.DeserializeObject<DtoOutAccount>(WebHelper.Get("http://api.rehab-portal.example/account/get?token=" + Program.Token));
+                // A failed request (null) is read as an empty body: both give no account.
+                Program.CurAccount = JsonConvert.DeserializeObject<DtoOutAccount>(WebHelper.Get("http://api.rehab-portal.example/account/get?token=" + Program.Token) ?? "");
+
+                if (Program.CurAccount == null)
+                {
+                    Program.Token = null;
+                    isLogining = false;
+                    this.DelegateUpdate(() => { this.btnLogin.Content = "立 即 登 录"; this.lbTip.Text = "您的网络不佳，请稍候再试！"; });
+                    return;
+                }
 
                 if (Program.CurAccount.RoleType < 20)
                 {

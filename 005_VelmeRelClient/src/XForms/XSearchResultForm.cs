@@ -78,6 +78,9 @@ namespace VelmeRel.Client.XForms
                 }
             }
             catch { }
+            // A failed request leaves an empty list, which is not cached, so the next search asks again.
+            rehabList = rehabList ?? new List<DtoRehabilitation>();
+            serverVersionsRehab = serverVersionsRehab ?? new List<RehabilitationVersion>();
             // This runs outside the try, so local versions are read even if a web request throws.
             // They are read once per form instance.
             if (localVersionsRehab == null)
@@ -112,6 +115,8 @@ namespace VelmeRel.Client.XForms
                 }
             }
             catch {}
+            courseList = courseList ?? new List<DtoOutCourse>();
+            serverVersionsCourse = serverVersionsCourse ?? new List<CourseVersion>();
             if (localVersionsCourse == null)
             {
                 localVersionsCourse = RecordHelper.GetCourseLocalVersion();
@@ -257,14 +262,22 @@ namespace VelmeRel.Client.XForms
                 // 同步数据。
                 DelegateUpdate(() =>
                 {
-                    // 初始化列表
-                    InitRehabItems(rehabs);
-                    InitCourseItems(courses);
-                    // 刷新布局
-                    UpdateContentPanel();
+                    try
+                    {
+                        // 初始化列表
+                        InitRehabItems(rehabs);
+                        InitCourseItems(courses);
+                        // 刷新布局
+                        UpdateContentPanel();
+                    }
+                    catch (Exception ex)
+                    {
+                        // Reported as an unhandled exception would be; the page comes back all the same.
+                        LogHelper.ExceptionUpload2Server(ex.ToString());
+                    }
                     // 显示
                     pbLoading.Hide();
-                    // The panel is shown only after every item has been laid out.
+                    // The panel is shown after every item has been laid out, or after the failure was reported.
                     plContent.Show();
                 });
             });
