@@ -285,6 +285,16 @@ namespace VelmeRel.Tests
                 ui.Modal(() => Click(Ctl(Ctl(items[1], "btnRepair"), "btnRepair")), f => WaitFor(() => !f.Visible, "the installer run and the window closed"));
                 Assert.Equal(runs + 1, Hosts("vc2015_redist.x86.exe").Count);
                 Assert.Equal(new[] { "XDownloadForm" }, ui.Seen);
+
+                // A stopped check can be run again once it has stopped, never beside it.
+                Control again = Ctl(page, "btnCheckAgain");
+                Click(again);
+                Click(Ctl(page, "btnCheckCancel"));
+                Assert.False(again.Visible);
+                WaitFor(() => again.Visible, "the check stopped");
+                Click(again);
+                WaitFor(() => Ctl(page, "lbTitle").Text.StartsWith("检测完毕"), "the check run again");
+                Assert.Equal(6, Ctl(page, "plContent").Controls.OfType<XEnvironmentItem>().Count());
             }
         }
 

@@ -98,7 +98,6 @@ namespace VelmeRel.Client.XForms
             {
                 _CheckRun = false;
                 btnCheckCancel.Hide();
-                btnCheckAgain.Show();
                 lbTitle.ForeColor = Color.Red;
                 lbTitle.Text = "检测中断，请重新检测！";
                 pbLoading.Image = Properties.Resources.loading3;
@@ -196,6 +195,8 @@ namespace VelmeRel.Client.XForms
             {
                 if (!_CheckRun)
                 {
+                    // Shown only now that this run stops, so that a check again never runs beside it.
+                    DelegateUpdate(btnCheckAgain.Show);
                     return false;
                 }
                 _Progress += 1.0f / ((num) * _EnvirThemes.Count);
@@ -262,6 +263,8 @@ namespace VelmeRel.Client.XForms
                     var form = new XDownloadForm(_EnvirThemes[index].Title, urls[index - 1], 1);
                     form.ShowDialog();
 
+                    // The installer has just changed what is installed.
+                    GetSysSoftwareList();
                     bool isChecked = false;
                     if (index == 1) isChecked = CheckVC2015();
                     if (index == 2) isChecked = CheckFlash();
