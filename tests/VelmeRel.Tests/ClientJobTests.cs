@@ -231,6 +231,13 @@ namespace VelmeRel.Tests
                         Click(Ctl(f, "btnOpen"));
                         // Mono splits the arguments as a shell does: the backslash goes.
                         Assert.Equal(chosen + "VelmeRel", WaitForHost("explorer.exe", chosen));
+                        // A folder already named VelmeRel is taken as it is.
+                        ui.Modal(() => Click(Ctl(f, "btnChangeDir")), browser =>
+                        {
+                            Field<FolderBrowserDialog>(browser, "owner").SelectedPath = Path.Combine(chosen, "VelmeRel");
+                            browser.DialogResult = DialogResult.OK;
+                        });
+                        Assert.Equal(Path.Combine(chosen, "VelmeRel"), RecordHelper.GetSetting().DownloadFilePath);
                         Click(Ctl(f, "btnDefault"));
                         Assert.Equal(RecordHelper.DefaultDownloadDir, Ctl(f, "tbDirectory").Text);
                         Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
@@ -246,12 +253,19 @@ namespace VelmeRel.Tests
                 // announces it throws instead.
                 ui.Unwind = "重置成功";
                 Assert.Throws<Ui.Unwound>(() => ui.Modal(() => Raise(Ctl(menu, "lbSetting"), "OnMouseUp"), f => Click(Ctl(f, "btnRehab"))));
-                Assert.Equal(new[] { "XSettingForm", "您确定重置在线康复模块？", "重置成功，点击确定重启软件！" }, ui.Seen.Skip(2));
+                Assert.Equal(new[] { "XSettingForm", "您确定重置在线康复模块？", "重置成功，点击确定重启软件！" }, ui.Seen.Skip(3));
             }
             Assert.False(File.Exists(Path.Combine(rehab, "DrSpeech-S41.tmp")));
             Assert.False(File.Exists(RecordHelper.RehabilitationLocalVersionPath));
             Assert.Empty(Directory.GetFiles(RecordHelper.RehabilitationThumbnailDirectoryPath));
             Assert.True(File.Exists(Path.Combine(course, "Speech201.tmp")));
+
+            // Resetting all modules clears each module's folder too.
+            using (var ui = new Ui { Unwind = "重置成功" })
+            {
+                Assert.Throws<Ui.Unwound>(() => ui.Modal(() => Raise(Ctl(Menu(ui), "lbSetting"), "OnMouseUp"), f => Click(Ctl(f, "btnAll"))));
+            }
+            Assert.False(File.Exists(Path.Combine(course, "Speech201.tmp")));
         }
 
         [Fact]

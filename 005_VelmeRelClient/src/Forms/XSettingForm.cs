@@ -72,9 +72,9 @@ namespace VelmeRel.Client.Forms
 				if (fd.ShowDialog() == DialogResult.OK)
 				{
 					string path = fd.SelectedPath;
-					// For example, "D:\Games" becomes "D:\Games\VelmeRel". The saved path always
-					// ends in "VelmeRel", never in a separator.
-					if (!path.EndsWith("\\"))
+					// For example, "D:\Games" becomes "D:\Games\VelmeRel", and a folder named VelmeRel, such as
+					// "D:\VelmeRel", stays. The saved path always ends in "VelmeRel", never in a separator.
+					if (!path.EndsWith("\\") && Path.GetFileName(path) != "VelmeRel")
 						path += "\\";
 					if (!path.EndsWith("VelmeRel"))
 						path += "VelmeRel";
@@ -176,6 +176,10 @@ namespace VelmeRel.Client.Forms
 						DeleteDirctoryFiles(paths[moduleid]);
 					if (moduleid == 0)//是全部模块
 					{
+						DeleteDirctoryFiles(paths[1]);
+						DeleteDirctoryFiles(paths[2]);
+						DeleteDirctoryFiles(paths[3]);
+
 						if (File.Exists(libpaths[1]))
 							File.Delete(libpaths[1]);
 						if (File.Exists(libpaths[2]))

@@ -93,6 +93,11 @@ namespace VelmeRel.Client.XForms
                 components.Dispose();
             }
             base.Dispose(disposing);
+            // A label does not dispose the font it was given.
+            if (disposing)
+            {
+                this.itemlist.ForEach(m => m.Font.Dispose());
+            }
         }
 
         private void InitializeComponent()
