@@ -92,6 +92,14 @@ namespace VelmeRel.Tests
             }
         }
 
+        // Reaches the server stand-in for every request but the account's, which goes to a closed port.
+        private class AccountLost : System.Net.IWebProxy
+        {
+            public System.Net.ICredentials Credentials { get; set; }
+            public Uri GetProxy(Uri uri) => new Uri("http://127.0.0.1:" + (uri.AbsolutePath.StartsWith("/account/") ? 1 : Port));
+            public bool IsBypassed(Uri uri) => false;
+        }
+
         [Fact]
         public void N02_LoginChecksTheInputAndTheAccountThenShowsIt()
         {
@@ -116,6 +124,19 @@ namespace VelmeRel.Tests
                     login("patient01", "patient01pw");
                     WaitFor(() => tip.Text == "此帐号不是小小虎在线账号！", "the classic account refused");
                     Assert.Null(Prog<DtoOutAccount>("CurAccount"));
+                    // The account request lost on the network is told as such, and the login can be tried again.
+                    System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+                    System.Net.WebRequest.DefaultWebProxy = new AccountLost();
+                    try
+                    {
+                        login("online01", "online01pw");
+                        WaitFor(() => tip.Text == "您的网络不佳，请稍候再试！", "the lost account request told");
+                    }
+                    finally
+                    {
+                        System.Net.WebRequest.DefaultWebProxy = proxy;
+                    }
+                    Assert.Null(Prog<string>("Token"));
                     login("online01", "online01pw");
                     WaitFor(() => !f.Visible, "the login");
                 });
@@ -210,6 +231,13 @@ namespace VelmeRel.Tests
                         Click(Ctl(f, "btnOpen"));
                         // Mono splits the arguments as a shell does: the backslash goes.
                         Assert.Equal(chosen + "VelmeRel", WaitForHost("explorer.exe", chosen));
+                        // A folder already named VelmeRel is taken as it is.
+                        ui.Modal(() => Click(Ctl(f, "btnChangeDir")), browser =>
+                        {
+                            Field<FolderBrowserDialog>(browser, "owner").SelectedPath = Path.Combine(chosen, "VelmeRel");
+                            browser.DialogResult = DialogResult.OK;
+                        });
+                        Assert.Equal(Path.Combine(chosen, "VelmeRel"), RecordHelper.GetSetting().DownloadFilePath);
                         Click(Ctl(f, "btnDefault"));
                         Assert.Equal(RecordHelper.DefaultDownloadDir, Ctl(f, "tbDirectory").Text);
                         Assert.Equal(RecordHelper.DefaultDownloadDir, RecordHelper.GetSetting().DownloadFilePath);
@@ -225,12 +253,19 @@ namespace VelmeRel.Tests
                 // announces it throws instead.
                 ui.Unwind = "重置成功";
                 Assert.Throws<Ui.Unwound>(() => ui.Modal(() => Raise(Ctl(menu, "lbSetting"), "OnMouseUp"), f => Click(Ctl(f, "btnRehab"))));
-                Assert.Equal(new[] { "XSettingForm", "您确定重置在线康复模块？", "重置成功，点击确定重启软件！" }, ui.Seen.Skip(2));
+                Assert.Equal(new[] { "XSettingForm", "您确定重置在线康复模块？", "重置成功，点击确定重启软件！" }, ui.Seen.Skip(3));
             }
             Assert.False(File.Exists(Path.Combine(rehab, "DrSpeech-S41.tmp")));
             Assert.False(File.Exists(RecordHelper.RehabilitationLocalVersionPath));
             Assert.Empty(Directory.GetFiles(RecordHelper.RehabilitationThumbnailDirectoryPath));
             Assert.True(File.Exists(Path.Combine(course, "Speech201.tmp")));
+
+            // Resetting all modules clears each module's folder too.
+            using (var ui = new Ui { Unwind = "重置成功" })
+            {
+                Assert.Throws<Ui.Unwound>(() => ui.Modal(() => Raise(Ctl(Menu(ui), "lbSetting"), "OnMouseUp"), f => Click(Ctl(f, "btnAll"))));
+            }
+            Assert.False(File.Exists(Path.Combine(course, "Speech201.tmp")));
         }
 
         [Fact]
@@ -264,6 +299,16 @@ namespace VelmeRel.Tests
                 ui.Modal(() => Click(Ctl(Ctl(items[1], "btnRepair"), "btnRepair")), f => WaitFor(() => !f.Visible, "the installer run and the window closed"));
                 Assert.Equal(runs + 1, Hosts("vc2015_redist.x86.exe").Count);
                 Assert.Equal(new[] { "XDownloadForm" }, ui.Seen);
+
+                // A stopped check can be run again once it has stopped, never beside it.
+                Control again = Ctl(page, "btnCheckAgain");
+                Click(again);
+                Click(Ctl(page, "btnCheckCancel"));
+                Assert.False(again.Visible);
+                WaitFor(() => again.Visible, "the check stopped");
+                Click(again);
+                WaitFor(() => Ctl(page, "lbTitle").Text.StartsWith("检测完毕"), "the check run again");
+                Assert.Equal(6, Ctl(page, "plContent").Controls.OfType<XEnvironmentItem>().Count());
             }
         }
 
@@ -305,6 +350,32 @@ namespace VelmeRel.Tests
                 // Spaces and commas split the key; a blank key finds nothing.
                 Assert.Equal(new[] { "音位习得", "呼吸训练课件" }, Field<List<XRehabItem>>(Search(ui, "音位 ,呼吸"), "rehabItems").Select(i => i.ItemTraining.Name).Concat(Field<List<XCourseItem>>(search, "courseItems").Select(i => i.Item.Name)));
                 Assert.Empty(Field<List<XCourseItem>>(Search(ui, " , "), "courseItems"));
+
+                // Lists lost on the network give an empty page; an entry that can't be laid out leaves the page shown.
+                Array.ForEach(new[] { "rehab_items", "rehab_sv", "course_items", "course_sv" }, XCache.Remove);
+                System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
+                try
+                {
+                    Assert.Equal("  精准康复 搜索结果 0 项。", Ctl(Search(ui, "口部"), "rehabBar").Text);
+                }
+                finally
+                {
+                    System.Net.WebRequest.DefaultWebProxy = proxy;
+                }
+                DtoRehabilitation oral = Field<List<DtoRehabilitation>>(Server, "rehabs").First(r => r.Name == "口部运动治疗");
+                List<string> zips = oral.ZipUrlList;
+                oral.ZipUrlList = new List<string>();
+                try
+                {
+                    Assert.True(Ctl(Search(ui, "口部"), "plContent").Visible);
+                }
+                finally
+                {
+                    oral.ZipUrlList = zips;
+                    XCache.Remove("rehab_items");
+                }
+                Assert.Single(Field<List<XRehabItem>>(Search(ui, "口部"), "rehabItems"));
             }
         }
 
