@@ -366,11 +366,7 @@ namespace VelmeRel.Tests
             using (var c = new Classic("patient01"))
             {
                 RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 202, VersionNumber = "1.0.0" });
-                // Courses name their sub-class by its class ID (11, 12, 21), not by its place among its siblings. 203 has
-                // its newest version here but none on the server's list.
-                List<DtoOutCourse> courses = RecordHelper.GetCourseItems();
-                courses.ForEach(m => m.SecondLevelID += 10 * m.FirstLevelID);
-                RecordHelper.SaveCourseItems(courses);
+                // 203 has its newest version here but none on the server's list.
                 RecordHelper.SaveCourseServerVersion(RecordHelper.GetCourseServerVersion().Where(v => v.ID != 203).ToList());
                 RecordHelper.SaveCourseLocalVersion(new CourseVersion { ID = 203, VersionNumber = "1.3.0" });
                 var form = c.Open<CourseForm>("lbCourse");
@@ -618,7 +614,7 @@ namespace VelmeRel.Tests
         }
 
         [Fact]
-        public void ResetOfAllModulesClearsTheRootFilesAndEveryRecordButKeepsTheModuleFolders()
+        public void ResetOfAllModulesClearsTheRootAndModuleFilesAndEveryRecord()
         {
             using (var c = new Classic("patient01"))
             {
@@ -626,13 +622,13 @@ namespace VelmeRel.Tests
                 // The login saves the thumbnails in the background: all there before the reset.
                 WaitFor(() => thumbnails.Select(d => Directory.GetFiles(d).Length).Zip(new[] { 4, 3, 6 }, (n, all) => n >= all).All(b => b), "the thumbnails");
                 string root = Path.Combine(Setting.DownloadFilePath, "Speech201.config");
-                string[] kept = { Setting.AssessmentDownloadPath, Setting.CourseDownloadPath, Setting.RehabilitationDownloadPath };
+                string[] modules = { Setting.AssessmentDownloadPath, Setting.CourseDownloadPath, Setting.RehabilitationDownloadPath };
                 string[] records = { RecordHelper.AssessmentLocalVersionPath, RecordHelper.CourseLocalVersionPath, RecordHelper.RehabilitationLocalVersionPath };
-                Array.ForEach(kept.Select(d => Path.Combine(d, "partial.tmp")).Concat(records).Concat(new[] { root }).ToArray(), f => File.WriteAllText(f, "[]"));
+                Array.ForEach(modules.Select(d => Path.Combine(d, "partial.tmp")).Concat(records).Concat(new[] { root }).ToArray(), f => File.WriteAllText(f, "[]"));
                 c.Modal(() => new SettingForm(c.Main).ShowDialog(), f => c.Modal(() => Click(Ctl(f, "btnAll")), yn => Click(Ctl(yn, "btnOK"))));
                 Assert.Contains("您确定重置所有模块模块？", c.Seen);
                 Assert.False(File.Exists(root));
-                Assert.All(kept, d => Assert.True(File.Exists(Path.Combine(d, "partial.tmp"))));
+                Assert.All(modules, d => Assert.False(File.Exists(Path.Combine(d, "partial.tmp"))));
                 Assert.All(records, r => Assert.False(File.Exists(r)));
                 Assert.All(thumbnails, d => Assert.Empty(Directory.GetFiles(d)));
             }

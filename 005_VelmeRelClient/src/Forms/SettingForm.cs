@@ -165,10 +165,13 @@ namespace VelmeRel.Client.Forms
                         DeleteDirctoryFiles(moduleFilePaths[moduleid]);
                     }
 
-                    // A full reset clears only the top-level files of the download root, then
-                    // every module's version record and thumbnail folder.
+                    // A full reset clears the top-level files of the download root and of each
+                    // module's folder, then every module's version record and thumbnail folder.
                     if (moduleid == (int)ModuleType.全部)
                     {//删除下载的所有模块的缩略图文件目录以及资源文件
+                        DeleteDirctoryFiles(moduleFilePaths[(int)ModuleType.精准评估]);
+                        DeleteDirctoryFiles(moduleFilePaths[(int)ModuleType.在线康复]);
+                        DeleteDirctoryFiles(moduleFilePaths[(int)ModuleType.云课件]);
                         if (File.Exists(moduleResourceFilePaths[(int)ModuleType.精准评估]))
                         {
                             File.Delete(moduleResourceFilePaths[(int)ModuleType.精准评估]);
