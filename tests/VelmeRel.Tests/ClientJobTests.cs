@@ -380,6 +380,10 @@ namespace VelmeRel.Tests
                 ui.Modal(() => Raise(Ctl(plan, "btnInstall"), "OnMouseUp"), f => WaitFor(() => copies().Length > 0, "the copied template"));
                 Assert.Matches("RehabPlan\\d{14}\\.doc$", copies().Single());
                 Assert.StartsWith("Stand-in document template: 个别化康复计划表", File.ReadAllText(copies()[0]));
+                // A template the server does not have is reported as failed, not copied and opened.
+                ui.Modal(() => new XDownloadForm("缺失", "http://download.rehab-portal.example/ClientSoftware/WordModel/Missing.doc", 2).ShowDialog(),
+                    f => WaitFor(() => Ctl(f, "lbTitle").Text == "缺失 下载失败！", "the failed download"));
+                Assert.Empty(Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "Missing*"));
             }
         }
 

@@ -103,6 +103,10 @@ namespace VelmeRel.Client.XForms
                 {
                     Close();
                 }
+                else if (e.Error != null)
+                {
+                    lbTitle.Text = _Title + " 下载失败！";
+                }
                 else
                 {
                     Finished();
