@@ -342,6 +342,14 @@ namespace VelmeRel.Tests
                 InstallAndOpen(Ctl(item, "btnInstallOrOpen"), "the courseware");
                 Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Speech", "201", "Start.exe")));
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + Prog<string>("Token") + "-201$", WaitForHost("Start.exe", Prog<string>("Token")));
+                // A course without a server version (the search passes none) installs and opens too.
+                DtoOutCourse phonation = Field<List<DtoOutCourse>>(Server, "courses").Find(c => c.ID == 202);
+                using (var bare = new XCourseItem(phonation))
+                {
+                    bare.CreateControl();
+                    InstallAndOpen(Ctl(bare, "btnInstallOrOpen"), "the courseware without a server version");
+                    WaitForHost("Start.exe", "-202");
+                }
             }
         }
 

@@ -59,7 +59,7 @@ namespace VelmeRel.Client.XControls
             }
             if (localVersion == null)
             {
-                localVersion = new VelmeRel.Dto.Client.CourseVersion() { ID = serverVersion.ID };
+                localVersion = new VelmeRel.Dto.Client.CourseVersion() { ID = Item.ID };
             }
             InitUI();
             RegisterEvent();
@@ -243,7 +243,7 @@ namespace VelmeRel.Client.XControls
             if (!_DownloadFile.Start())
                 return;
 
-            localVersion.TargetVersionNumber = serverVersion.VersionNumber;
+            localVersion.TargetVersionNumber = serverVersion?.VersionNumber;
             RecordHelper.SaveCourseLocalVersion(localVersion);
             _IsExecuting = false;
         }
@@ -263,7 +263,7 @@ namespace VelmeRel.Client.XControls
                 {
                     btnInstallOrOpen.SetLoadState(CurState);
                 });
-                localVersion.VersionNumber = serverVersion.VersionNumber;
+                localVersion.VersionNumber = serverVersion?.VersionNumber;
                 RecordHelper.SaveCourseLocalVersion(localVersion);
 
                 //删除更新文件（如果存在）
