@@ -320,6 +320,19 @@ namespace VelmeRel.Tests
                 InstallAndOpen(Ctl(item, "btnLeft"), "the training program");
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", WaitForHost("S41.exe", token));
                 Assert.Contains(RecordHelper.GetRehabilitationLocalVersion(), v => v.ID == 301 && v.VersionNumber == "3.1.0");
+                // Listed as to be updated but already at the server's newest version: the server sends no package, and each
+                // button takes clicks again.
+                Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };
+                using (var current = new XRehabItem(item.ItemTraining, version(301, "9"), version(301, "3.1.0"), item.ItemHomework, version(302, "9"), version(302, "3.1.0")))
+                {
+                    current.CreateControl();
+                    foreach (string side in new[] { "Training", "Homework" })
+                    {
+                        Control button = Ctl(current, side == "Training" ? "btnLeft" : "btnRight");
+                        Click(Ctl(button, "btnInstall"));
+                        WaitFor(() => State(button) == "Loading" && !Field<bool>(current, "_IsExecuting" + side), side + " with nothing to download let go");
+                    }
+                }
 
                 ui.Modal(() => Raise(Ctl(item, "lbVote"), "OnMouseUp"), f =>
                 {
@@ -349,6 +362,14 @@ namespace VelmeRel.Tests
                     bare.CreateControl();
                     InstallAndOpen(Ctl(bare, "btnInstallOrOpen"), "the courseware without a server version");
                     WaitForHost("Start.exe", "-202");
+                }
+                // Listed as to be updated but already at the server's newest version: the server sends no package, and the
+                // button takes clicks again.
+                using (var current = new XCourseItem(phonation, new VelmeRel.Dto.Client.CourseVersion { ID = 202, VersionNumber = "9" }, new VelmeRel.Dto.Client.CourseVersion { ID = 202, VersionNumber = "2.0.0" }))
+                {
+                    current.CreateControl();
+                    Click(Ctl(Ctl(current, "btnInstallOrOpen"), "btnInstall"));
+                    WaitFor(() => State(Ctl(current, "btnInstallOrOpen")) == "Loading" && !Field<bool>(current, "_IsExecuting"), "the courseware with nothing to download let go");
                 }
             }
         }

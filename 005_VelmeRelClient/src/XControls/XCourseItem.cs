@@ -241,7 +241,10 @@ namespace VelmeRel.Client.XControls
             });
 
             if (!_DownloadFile.Start())
+            {
+                _IsExecuting = false;
                 return;
+            }
 
             localVersion.TargetVersionNumber = serverVersion?.VersionNumber;
             RecordHelper.SaveCourseLocalVersion(localVersion);

@@ -438,6 +438,7 @@ namespace VelmeRel.Client.XControls
             });
             if (!this._DownloadFileTraining.Start())
             {
+                this._IsExecutingTraining = false;
                 return;
             }
             this.localVersionTraining.TargetVersionNumber = this.serverVersionTraining.VersionNumber;
@@ -478,6 +479,7 @@ namespace VelmeRel.Client.XControls
             });
             if (!this._DownloadFileHomework.Start())
             {
+                this._IsExecutingHomework = false;
                 return;
             }
             this.localVersionHomework.TargetVersionNumber = this.serverVersionHomework.VersionNumber;
