@@ -22,6 +22,7 @@ namespace VelmeRel.Client.XControls
         public bool IsExpand { get; set; }
 
         private TbClientMessage _Message;
+        private bool _IsReading;
 
         public XMessageItem(TbClientMessage msg)
         {
@@ -108,15 +109,16 @@ namespace VelmeRel.Client.XControls
         /// </summary>
         private void LbClick(object sender, EventArgs e)
         {
-            // HasRead becomes "y" only after the server replies with success, so clicking again
-            // before then queues another request.
-            if (_Message.HasRead == "n")//如果消息未读
+            // HasRead becomes "y" only after the server replies with success; until the reply a
+            // click again queues no further request.
+            if (_Message.HasRead == "n" && !_IsReading)//如果消息未读
             {
                 //设置为已读样式
                 lbDate.Font = new Font(lbDate.Font, FontStyle.Regular);
                 lbContent.Font = new Font(lbContent.Font, FontStyle.Regular);
                 lbExpand.Font = new Font(lbExpand.Font, FontStyle.Regular);
                 //设置为已读状态
+                _IsReading = true;
                 ThreadPool.QueueUserWorkItem(s => { SetRead(); });
             }
             //展开关闭
@@ -153,6 +155,7 @@ namespace VelmeRel.Client.XControls
             }
             catch
             { }
+            _IsReading = false;
         }
 
         /// <summary>
