@@ -164,8 +164,9 @@ namespace VelmeRel.Client.XControls
             string path = Path.Combine(Program.CurSetting.CustomizeDownloadPath, _Model.EName, _Model.EName + ".exe");
             string path2 = Path.Combine(Program.CurSetting.CustomizeDownloadPath, "Emotion");
             // The client gets the login token first, then the Emotion folder under the download
-            // path, separated by a space.
-            string confVar = string.Format("{0} {1}", Program.Token, path2);
+            // path, separated by a space; the folder is quoted, so a path with spaces stays one
+            // argument.
+            string confVar = string.Format("{0} \"{1}\"", Program.Token, path2);
             try
             {
                 System.Diagnostics.Process.Start(path, confVar);
