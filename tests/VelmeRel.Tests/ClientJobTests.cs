@@ -406,6 +406,10 @@ namespace VelmeRel.Tests
                 Assert.Equal(new[] { "康复计划", "评估记录" }, categories.Select(c => Field<string>(c, "_Category")));
                 XModelButton plan = Field<List<XModelButton>>(categories[0], "_MBtnList")[0];
                 Func<string[]> copies = () => Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "RehabPlan*.doc");
+                // A right click, or a press dragged off the button before its release, opens nothing.
+                Raise(Ctl(plan, "btnInstall"), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                Raise(Ctl(plan, "btnInstall"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -5, 1, 0));
+                Assert.Empty(ui.Seen);
                 ui.Modal(() => Raise(Ctl(plan, "btnInstall"), "OnMouseUp"), f => WaitFor(() => copies().Length > 0, "the copied template"));
                 Assert.Matches("RehabPlan\\d{14}\\.doc$", copies().Single());
                 Assert.StartsWith("Stand-in document template: 个别化康复计划表", File.ReadAllText(copies()[0]));
@@ -413,6 +417,11 @@ namespace VelmeRel.Tests
                 ui.Modal(() => new XDownloadForm("缺失", "http://download.rehab-portal.example/ClientSoftware/WordModel/Missing.doc", 2).ShowDialog(),
                     f => WaitFor(() => Ctl(f, "lbTitle").Text == "缺失 下载失败！", "the failed download"));
                 Assert.Empty(Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "Missing*"));
+                // Nine templates in a category make five rows of buttons, all inside the category.
+                using (var nine = new XModelItem(Enumerable.Repeat(new VelmeRel.Client.XForms.Core.XWordModel { Title = "模板" }, 9).ToList(), "九个"))
+                {
+                    Assert.InRange(Field<List<XModelButton>>(nine, "_MBtnList").Last().Bottom, 0, nine.Height);
+                }
             }
         }
 

@@ -66,9 +66,10 @@ namespace VelmeRel.Client.XControls
                 // Back to the hover shade, since the pointer is usually still over the label on
                 // release.
                 btnInstall.BackColor = Color.FromArgb(0, 172, 0);
-                // MouseUp goes to the label that took the MouseDown, so this fires even when the
-                // pointer is released outside it.
-                this.DownloadOrOpen?.Invoke(Content, DownloadUrl);
+                // MouseUp goes to the label that took the MouseDown, even when the pointer is
+                // released outside it: only a left release over the label downloads or opens.
+                if (e.Button == MouseButtons.Left && btnInstall.ClientRectangle.Contains(e.Location))
+                    this.DownloadOrOpen?.Invoke(Content, DownloadUrl);
             };
             //绘黄色边线
             lbText.Paint += (s, e) => {

@@ -35,10 +35,10 @@ namespace VelmeRel.Client.XControls
             int top = this.Height;
             for (int i = 0; i < _ModelList.Count; i++)
             {
-                // Each row adds 75 to the height while buttons step down by 80. With 3 items there
-                // are 2 rows, tops 49 and 129, and height 49+150+10=209.
+                // Each row adds 80 to the height, as buttons step down by 80. With 3 items there
+                // are 2 rows, tops 49 and 129, and height 49+160+10=219.
                 if (i % 2 == 0)
-                    this.Height += (60 + 15);//每开头一行需增加高度
+                    this.Height += (70 + 10);//每开头一行需增加高度
                 XModelButton control = new XModelButton
                 {
                     Content = _ModelList[i].Title,
