@@ -320,6 +320,14 @@ namespace VelmeRel.Tests
                 InstallAndOpen(Ctl(item, "btnLeft"), "the training program");
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", WaitForHost("S41.exe", token));
                 Assert.Contains(RecordHelper.GetRehabilitationLocalVersion(), v => v.ID == 301 && v.VersionNumber == "3.1.0");
+                // A program gone from its folder is offered again, and its download starts from an empty bar.
+                Control training = Ctl(item, "btnLeft");
+                File.Delete(Path.Combine(Setting.RehabilitationDownloadPath, "DrSpeech-S41", "S41.exe"));
+                Click(Ctl(training, "btnOpen"));
+                Assert.Equal("ToBeUpdated", State(training));
+                Click(Ctl(training, "btnInstall"));
+                Assert.Equal(0f, Field<float>(training, "percentage"));
+                WaitFor(() => State(training) == "Loaded", "the training program downloaded again");
                 // Listed as to be updated but already at the server's newest version: the server sends no package, and each
                 // button takes clicks again.
                 Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };

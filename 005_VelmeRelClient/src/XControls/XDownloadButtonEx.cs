@@ -66,7 +66,7 @@ namespace VelmeRel.Client.XControls
                 // Capped at 1 so the bar never grows past the panel. For example, 0.5 on a 160 px
                 // panel fills 80 px.
                 percentage = Math.Min(p, 1.0f);
-                Invalidate();
+                plDown.Invalidate();
             }
         }
 
@@ -202,8 +202,9 @@ namespace VelmeRel.Client.XControls
             {
                 if ((e as MouseEventArgs).Button == MouseButtons.Right) return;
 
-                // The control switches to the progress panel before the host hears about it,
-                // without waiting for the download to start.
+                // The control switches to the progress panel, its bar empty again, before the host
+                // hears about it, without waiting for the download to start.
+                percentage = 0;
                 loadState = LoadState.InDownloadQueue;
                 UpdateUI();
                 Down?.Invoke();
@@ -382,7 +383,7 @@ namespace VelmeRel.Client.XControls
             if (p - percentage >= 0.01)
             {
                 percentage = Math.Min(p, 1.0f);
-                Invalidate();
+                plDown.Invalidate();
             }
         }
 
@@ -493,6 +494,7 @@ namespace VelmeRel.Client.XControls
             {
                 if ((e as MouseEventArgs).Button == MouseButtons.Right) return;
 
+                percentage = 0;
                 loadState = LoadState.InDownloadQueue;
                 UpdateUI();
                 Down?.Invoke();
