@@ -97,7 +97,11 @@ namespace VelmeRel.Client.XControls
                 {
                     try
                     {
-                        pbThumbnai.Image = GlobalFunction.GetBitmapFromMemery(fname);
+                        Image image = GlobalFunction.GetBitmapFromMemery(fname);
+                        DelegateUpdate(() =>
+                        {
+                            pbThumbnai.Image = image;
+                        });
                         isNeedDownload = false;
                     }
                     catch (Exception e)
