@@ -328,6 +328,18 @@ namespace VelmeRel.Tests
                 Click(Ctl(training, "btnInstall"));
                 Assert.Equal(0f, Field<float>(training, "percentage"));
                 WaitFor(() => State(training) == "Loaded", "the training program downloaded again");
+                // A program without a server version (the search passes none) installs, and is offered again when listed next.
+                DtoRehabilitation acquisition = Field<List<DtoRehabilitation>>(Server, "rehabs").Find(r => r.ID == 311);
+                using (var bare = new XRehabItem(acquisition, null, null))
+                {
+                    bare.CreateControl();
+                    Click(Ctl(Ctl(bare, "btnLeft"), "btnInstall"));
+                    WaitFor(() => State(Ctl(bare, "btnLeft")) == "Loaded", "the program without a server version installed");
+                }
+                using (var again = new XRehabItem(acquisition, null, RecordHelper.GetRehabilitationLocalVersion().Find(v => v.ID == 311)))
+                {
+                    Assert.Equal("Unload", State(Ctl(again, "btnLeft")));
+                }
                 // Listed as to be updated but already at the server's newest version: the server sends no package, and each
                 // button takes clicks again.
                 Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };

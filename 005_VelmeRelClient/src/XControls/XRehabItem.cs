@@ -102,7 +102,7 @@ namespace VelmeRel.Client.XControls
             this.ItemHomework = _ItemHk;
             this.localVersionHomework = _localVersionHk;
             this.serverVersionHomework = _serverVersionHk;
-            if (this.localVersionTraining == null)
+            if (this.localVersionTraining == null || this.serverVersionTraining == null)
             {
                 this.CurStateTraining = LoadState.Unload;
             }
@@ -118,16 +118,16 @@ namespace VelmeRel.Client.XControls
                 }
             }
             this.PreStateTraining = this.CurStateTraining;
-            if (this.localVersionTraining == null && this.serverVersionTraining != null)
+            if (this.localVersionTraining == null)
             {
                 this.localVersionTraining = new RehabilitationVersion
                 {
-                    ID = this.serverVersionTraining.ID
+                    ID = this.ItemTraining.ID
                 };
             }
             if (this.ItemHomework != null)
             {
-                if (this.localVersionHomework == null)
+                if (this.localVersionHomework == null || this.serverVersionHomework == null)
                 {
                     this.CurStateHomework = LoadState.Unload;
                 }
@@ -268,7 +268,7 @@ namespace VelmeRel.Client.XControls
                 {
                     this.btnLeft.SetLoadState(this.CurStateTraining);
                 });
-                this.localVersionTraining.VersionNumber = this.serverVersionTraining.VersionNumber;
+                this.localVersionTraining.VersionNumber = this.serverVersionTraining?.VersionNumber;
                 RecordHelper.SaveRehabilitationLocalVersion(this.localVersionTraining);
             }
         }
@@ -441,7 +441,7 @@ namespace VelmeRel.Client.XControls
                 this._IsExecutingTraining = false;
                 return;
             }
-            this.localVersionTraining.TargetVersionNumber = this.serverVersionTraining.VersionNumber;
+            this.localVersionTraining.TargetVersionNumber = this.serverVersionTraining?.VersionNumber;
             RecordHelper.SaveRehabilitationLocalVersion(this.localVersionTraining);
             this._IsExecutingTraining = false;
         }
