@@ -323,12 +323,14 @@ namespace VelmeRel.Tests
                 // A program gone from its folder is offered again, and its download starts from an empty bar.
                 Control training = Ctl(item, "btnLeft");
                 File.Delete(Path.Combine(Setting.RehabilitationDownloadPath, "DrSpeech-S41", "S41.exe"));
+                WaitFor(() => Process.GetProcessesByName("S41").Length == 0, "the training program ended");
                 Click(Ctl(training, "btnOpen"));
                 Assert.Equal("ToBeUpdated", State(training));
                 Click(Ctl(training, "btnInstall"));
                 Assert.Equal(0f, Field<float>(training, "percentage"));
                 WaitFor(() => State(training) == "Loaded", "the training program downloaded again");
                 // A program without a server version (the search passes none) installs, and is offered again when listed next.
+                Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };
                 DtoRehabilitation acquisition = Field<List<DtoRehabilitation>>(Server, "rehabs").Find(r => r.ID == 311);
                 using (var bare = new XRehabItem(acquisition, null, null))
                 {
@@ -336,13 +338,12 @@ namespace VelmeRel.Tests
                     Click(Ctl(Ctl(bare, "btnLeft"), "btnInstall"));
                     WaitFor(() => State(Ctl(bare, "btnLeft")) == "Loaded", "the program without a server version installed");
                 }
-                using (var again = new XRehabItem(acquisition, null, RecordHelper.GetRehabilitationLocalVersion().Find(v => v.ID == 311)))
+                using (var again = new XRehabItem(acquisition, null, version(311, "2.2.0")))
                 {
                     Assert.Equal("Unload", State(Ctl(again, "btnLeft")));
                 }
                 // Listed as to be updated but already at the server's newest version: the server sends no package, and each
                 // button takes clicks again.
-                Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };
                 using (var current = new XRehabItem(item.ItemTraining, version(301, "9"), version(301, "3.1.0"), item.ItemHomework, version(302, "9"), version(302, "3.1.0")))
                 {
                     current.CreateControl();
