@@ -391,6 +391,40 @@ namespace VelmeRel.Tests
                 InstallAndOpen(Ctl(item, "btnLeft"), "the training program");
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + token + "-301$", WaitForHost("S41.exe", token));
                 Assert.Contains(RecordHelper.GetRehabilitationLocalVersion(), v => v.ID == 301 && v.VersionNumber == "3.1.0");
+                // A program gone from its folder is offered again, and its download starts from an empty bar.
+                Control training = Ctl(item, "btnLeft");
+                File.Delete(Path.Combine(Setting.RehabilitationDownloadPath, "DrSpeech-S41", "S41.exe"));
+                WaitFor(() => Process.GetProcessesByName("S41").Length == 0, "the training program ended");
+                Click(Ctl(training, "btnOpen"));
+                Assert.Equal("ToBeUpdated", State(training));
+                Click(Ctl(training, "btnInstall"));
+                Assert.Equal(0f, Field<float>(training, "percentage"));
+                WaitFor(() => State(training) == "Loaded", "the training program downloaded again");
+                // A program without a server version (the search passes none) installs, and is offered again when listed next.
+                Func<int, string, VelmeRel.Dto.Client.RehabilitationVersion> version = (id, number) => new VelmeRel.Dto.Client.RehabilitationVersion { ID = id, VersionNumber = number };
+                DtoRehabilitation acquisition = Field<List<DtoRehabilitation>>(Server, "rehabs").Find(r => r.ID == 311);
+                using (var bare = new XRehabItem(acquisition, null, null))
+                {
+                    bare.CreateControl();
+                    Click(Ctl(Ctl(bare, "btnLeft"), "btnInstall"));
+                    WaitFor(() => State(Ctl(bare, "btnLeft")) == "Loaded", "the program without a server version installed");
+                }
+                using (var again = new XRehabItem(acquisition, null, version(311, "2.2.0")))
+                {
+                    Assert.Equal("Unload", State(Ctl(again, "btnLeft")));
+                }
+                // Listed as to be updated but already at the server's newest version: the server sends no package, and each
+                // button takes clicks again.
+                using (var current = new XRehabItem(item.ItemTraining, version(301, "9"), version(301, "3.1.0"), item.ItemHomework, version(302, "9"), version(302, "3.1.0")))
+                {
+                    current.CreateControl();
+                    foreach (string side in new[] { "Training", "Homework" })
+                    {
+                        Control button = Ctl(current, side == "Training" ? "btnLeft" : "btnRight");
+                        Click(Ctl(button, "btnInstall"));
+                        WaitFor(() => State(button) == "Loading" && !Field<bool>(current, "_IsExecuting" + side), side + " with nothing to download let go");
+                    }
+                }
 
                 ui.Modal(() => Raise(Ctl(item, "lbVote"), "OnMouseUp"), f =>
                 {
@@ -413,6 +447,22 @@ namespace VelmeRel.Tests
                 InstallAndOpen(Ctl(item, "btnInstallOrOpen"), "the courseware");
                 Assert.True(File.Exists(Path.Combine(Setting.CourseDownloadPath, "Speech", "201", "Start.exe")));
                 Assert.Matches("^[A-Za-z0-9+/=]+-" + Prog<string>("Token") + "-201$", WaitForHost("Start.exe", Prog<string>("Token")));
+                // A course without a server version (the search passes none) installs and opens too.
+                DtoOutCourse phonation = Field<List<DtoOutCourse>>(Server, "courses").Find(c => c.ID == 202);
+                using (var bare = new XCourseItem(phonation))
+                {
+                    bare.CreateControl();
+                    InstallAndOpen(Ctl(bare, "btnInstallOrOpen"), "the courseware without a server version");
+                    WaitForHost("Start.exe", "-202");
+                }
+                // Listed as to be updated but already at the server's newest version: the server sends no package, and the
+                // button takes clicks again.
+                using (var current = new XCourseItem(phonation, new VelmeRel.Dto.Client.CourseVersion { ID = 202, VersionNumber = "9" }, new VelmeRel.Dto.Client.CourseVersion { ID = 202, VersionNumber = "2.0.0" }))
+                {
+                    current.CreateControl();
+                    Click(Ctl(Ctl(current, "btnInstallOrOpen"), "btnInstall"));
+                    WaitFor(() => State(Ctl(current, "btnInstallOrOpen")) == "Loading" && !Field<bool>(current, "_IsExecuting"), "the courseware with nothing to download let go");
+                }
             }
         }
 
@@ -448,9 +498,22 @@ namespace VelmeRel.Tests
                 Assert.Equal(new[] { "康复计划", "评估记录" }, categories.Select(c => Field<string>(c, "_Category")));
                 XModelButton plan = Field<List<XModelButton>>(categories[0], "_MBtnList")[0];
                 Func<string[]> copies = () => Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "RehabPlan*.doc");
+                // A right click, or a press dragged off the button before its release, opens nothing.
+                Raise(Ctl(plan, "btnInstall"), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                Raise(Ctl(plan, "btnInstall"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -5, 1, 0));
+                Assert.Empty(ui.Seen);
                 ui.Modal(() => Raise(Ctl(plan, "btnInstall"), "OnMouseUp"), f => WaitFor(() => copies().Length > 0, "the copied template"));
                 Assert.Matches("RehabPlan\\d{14}\\.doc$", copies().Single());
                 Assert.StartsWith("Stand-in document template: 个别化康复计划表", File.ReadAllText(copies()[0]));
+                // A template the server does not have is reported as failed, not copied and opened.
+                ui.Modal(() => new XDownloadForm("缺失", "http://download.rehab-portal.example/ClientSoftware/WordModel/Missing.doc", 2).ShowDialog(),
+                    f => WaitFor(() => Ctl(f, "lbTitle").Text == "缺失 下载失败！", "the failed download"));
+                Assert.Empty(Directory.GetFiles(RecordHelper.WordModelDirectoryPath, "Missing*"));
+                // Nine templates in a category make five rows of buttons, all inside the category.
+                using (var nine = new XModelItem(Enumerable.Repeat(new VelmeRel.Client.XForms.Core.XWordModel { Title = "模板" }, 9).ToList(), "九个"))
+                {
+                    Assert.InRange(Field<List<XModelButton>>(nine, "_MBtnList").Last().Bottom, 0, nine.Height);
+                }
             }
         }
 

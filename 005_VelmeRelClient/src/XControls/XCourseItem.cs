@@ -59,7 +59,7 @@ namespace VelmeRel.Client.XControls
             }
             if (localVersion == null)
             {
-                localVersion = new VelmeRel.Dto.Client.CourseVersion() { ID = serverVersion.ID };
+                localVersion = new VelmeRel.Dto.Client.CourseVersion() { ID = Item.ID };
             }
             InitUI();
             RegisterEvent();
@@ -97,7 +97,11 @@ namespace VelmeRel.Client.XControls
                 {
                     try
                     {
-                        pbThumbnai.Image = GlobalFunction.GetBitmapFromMemery(fname);
+                        Image image = GlobalFunction.GetBitmapFromMemery(fname);
+                        DelegateUpdate(() =>
+                        {
+                            pbThumbnai.Image = image;
+                        });
                         isNeedDownload = false;
                     }
                     catch (Exception e)
@@ -241,9 +245,12 @@ namespace VelmeRel.Client.XControls
             });
 
             if (!_DownloadFile.Start())
+            {
+                _IsExecuting = false;
                 return;
+            }
 
-            localVersion.TargetVersionNumber = serverVersion.VersionNumber;
+            localVersion.TargetVersionNumber = serverVersion?.VersionNumber;
             RecordHelper.SaveCourseLocalVersion(localVersion);
             _IsExecuting = false;
         }
@@ -263,7 +270,7 @@ namespace VelmeRel.Client.XControls
                 {
                     btnInstallOrOpen.SetLoadState(CurState);
                 });
-                localVersion.VersionNumber = serverVersion.VersionNumber;
+                localVersion.VersionNumber = serverVersion?.VersionNumber;
                 RecordHelper.SaveCourseLocalVersion(localVersion);
 
                 //删除更新文件（如果存在）
