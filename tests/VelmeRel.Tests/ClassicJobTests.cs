@@ -101,28 +101,11 @@ namespace VelmeRel.Tests
                 Assert.Equal("帐号或密码不能为空！", info.Text);
                 c.SignIn("patient01", "wrong");
                 Assert.Equal("帐号或密码错误！", info.Text);
-                IWebProxy proxy = WebRequest.DefaultWebProxy;
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
-                try
-                {
-                    c.SignIn("patient01", "patient01pw");
-                }
-                finally
-                {
-                    WebRequest.DefaultWebProxy = proxy;
-                }
+                Losing("/", () => c.SignIn("patient01", "patient01pw"));
                 Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
                 // The same when the token comes but the account does not; the window can be used again.
                 info.Text = "";
-                WebRequest.DefaultWebProxy = new TokenOnlyProxy();
-                try
-                {
-                    c.SignIn("patient01", "patient01pw");
-                }
-                finally
-                {
-                    WebRequest.DefaultWebProxy = proxy;
-                }
+                Losing("/account/", () => c.SignIn("patient01", "patient01pw"));
                 Assert.Equal("您的网络不佳，请稍候再试！", info.Text);
                 Assert.True(Ctl(c.Login, "lbLogin").Enabled);
                 // A client account is told so; the notice page then goes to the shell, which mono cannot open.
@@ -158,18 +141,6 @@ namespace VelmeRel.Tests
                 WaitFor(() => opened() != null, "the automatic login");
                 Assert.Equal("张小明", Ctl(opened(), "lbAccount").Text);
             }
-        }
-
-        /// <summary>
-        /// Takes only the token requests to the stand-in, the others to a closed port.
-        /// </summary>
-        private sealed class TokenOnlyProxy : IWebProxy
-        {
-            public ICredentials Credentials { get; set; }
-
-            public Uri GetProxy(Uri u) => new Uri("http://127.0.0.1:" + (u.AbsolutePath.StartsWith("/token/") ? Port : 1));
-
-            public bool IsBypassed(Uri u) => false;
         }
 
         /// <summary>

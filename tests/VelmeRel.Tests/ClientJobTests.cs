@@ -92,14 +92,6 @@ namespace VelmeRel.Tests
             }
         }
 
-        // Reaches the server stand-in for every request but the account's, which goes to a closed port.
-        private class AccountLost : System.Net.IWebProxy
-        {
-            public System.Net.ICredentials Credentials { get; set; }
-            public Uri GetProxy(Uri uri) => new Uri("http://127.0.0.1:" + (uri.AbsolutePath.StartsWith("/account/") ? 1 : Port));
-            public bool IsBypassed(Uri uri) => false;
-        }
-
         [Fact]
         public void N02_LoginChecksTheInputAndTheAccountThenShowsIt()
         {
@@ -125,17 +117,11 @@ namespace VelmeRel.Tests
                     WaitFor(() => tip.Text == "此帐号不是小小虎在线账号！", "the classic account refused");
                     Assert.Null(Prog<DtoOutAccount>("CurAccount"));
                     // The account request lost on the network is told as such, and the login can be tried again.
-                    System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-                    System.Net.WebRequest.DefaultWebProxy = new AccountLost();
-                    try
+                    Losing("/account/", () =>
                     {
                         login("online01", "online01pw");
                         WaitFor(() => tip.Text == "您的网络不佳，请稍候再试！", "the lost account request told");
-                    }
-                    finally
-                    {
-                        System.Net.WebRequest.DefaultWebProxy = proxy;
-                    }
+                    });
                     Assert.Null(Prog<string>("Token"));
                     login("online01", "online01pw");
                     WaitFor(() => !f.Visible, "the login");
@@ -353,16 +339,7 @@ namespace VelmeRel.Tests
 
                 // Lists lost on the network give an empty page; an entry that can't be laid out leaves the page shown.
                 Array.ForEach(new[] { "rehab_items", "rehab_sv", "course_items", "course_sv" }, XCache.Remove);
-                System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:1");
-                try
-                {
-                    Assert.Equal("  精准康复 搜索结果 0 项。", Ctl(Search(ui, "口部"), "rehabBar").Text);
-                }
-                finally
-                {
-                    System.Net.WebRequest.DefaultWebProxy = proxy;
-                }
+                Losing("/", () => Assert.Equal("  精准康复 搜索结果 0 项。", Ctl(Search(ui, "口部"), "rehabBar").Text));
                 DtoRehabilitation oral = Field<List<DtoRehabilitation>>(Server, "rehabs").First(r => r.Name == "口部运动治疗");
                 List<string> zips = oral.ZipUrlList;
                 oral.ZipUrlList = new List<string>();
