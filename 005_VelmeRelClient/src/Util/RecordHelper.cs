@@ -465,8 +465,7 @@ namespace VelmeRel.Client.Util
                         // A failure is logged and the loop goes on with the remaining items.
                         try
                         {
-                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
-                            File.Move(localpath + ".part", localpath);
+                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
                         }
                         catch (Exception ex)
                         {
@@ -667,8 +666,7 @@ namespace VelmeRel.Client.Util
                         {
                             try
                             {
-                                DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
-                                File.Move(localpath + ".part", localpath);
+                                DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
                             }
                             catch (Exception ex)
                             {
@@ -844,12 +842,10 @@ namespace VelmeRel.Client.Util
                 {
                     if (m.Thumbnail.StartsWith("http://download.rehab-portal.example"))
                     {
-                        // Downloaded under a ".part" name and renamed once whole, as the assessment
-                        // thumbnails are; a failure is logged.
+                        // A failure is logged.
                         try
                         {
-                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath + ".part");
-                            File.Move(localpath + ".part", localpath);
+                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
                         }
                         catch (Exception ex)
                         {
