@@ -10,7 +10,7 @@ ROOT="$(cd "$(dirname "$0")" && pwd)"
 CMD="${1:-test}"
 PORT="${2:-8931}"
 NUGET="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
-RUNDIRS=("$ROOT/005_VelmeRelClient/bin/Debug" "$ROOT/tests/VelmeRel.Tests/bin/Debug")
+RUNDIRS=("$ROOT/VelmeRel.Client/bin/Debug" "$ROOT/tests/VelmeRel.Tests/bin/Debug")
 
 build() {
     mkdir -p "$ROOT/stubs/Native/out"
@@ -50,7 +50,7 @@ case "$CMD" in
         SERVER=$!
         trap 'kill $SERVER' EXIT
         for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.1; done
-        cd "$ROOT/005_VelmeRelClient/bin/Debug"
+        cd "$ROOT/VelmeRel.Client/bin/Debug"
         ARGS=()
         [ "$CMD" = classic ] && ARGS=(classic)
         http_proxy="http://127.0.0.1:$PORT" xrun mono VelmeRel.Client.exe "${ARGS[@]}" ;;
