@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.IO;
 using System.Text;
+using VelmeRel.ClientTools.Core;
 using VelmeRel.ClientTools.Model;
 
 namespace VelmeRel.ClientTools.Util
@@ -16,12 +17,12 @@ namespace VelmeRel.ClientTools.Util
         /// <returns></returns>
         public static TVersion GetLoacalVersion()
         {
-            if (!File.Exists("version.tig"))
+            if (!File.Exists(ConstValue.VersionFileName))
             {
                 return null;
             }
 
-            using (Stream stream = FileHelper.FileToStream("version.tig"))
+            using (Stream stream = FileHelper.FileToStream(ConstValue.VersionFileName))
             {
                 var bytes = FileHelper.StreamToBytes(stream);
                 for (var i = 0; i < bytes.Length; i++)
@@ -47,9 +48,9 @@ namespace VelmeRel.ClientTools.Util
         /// <returns></returns>
         public static bool UpdateLoacalVersion(TVersion version)
         {
-            if (!File.Exists("version.tig"))
+            if (!File.Exists(ConstValue.VersionFileName))
             {
-                File.Create("version.tig").Dispose();
+                File.Create(ConstValue.VersionFileName).Dispose();
             }
 
             var json = JsonConvert.SerializeObject(version);
@@ -63,7 +64,7 @@ namespace VelmeRel.ClientTools.Util
             {
                 try
                 {
-                    FileHelper.StreamToFile(stream, "version.tig");
+                    FileHelper.StreamToFile(stream, ConstValue.VersionFileName);
                     return true;
                 }
                 catch { }
