@@ -25,7 +25,6 @@ namespace VelmeRel.ClientTools.Util
             Byte[] byKey = System.Text.ASCIIEncoding.ASCII.GetBytes(key);
             Byte[] byIV = System.Text.ASCIIEncoding.ASCII.GetBytes(iv);
             DESCryptoServiceProvider cryptoProvider = new DESCryptoServiceProvider();
-            int i = cryptoProvider.KeySize;
 
             MemoryStream ms = new MemoryStream();
             CryptoStream cst = new CryptoStream(ms, cryptoProvider.CreateEncryptor(byKey, byIV), CryptoStreamMode.Write);
