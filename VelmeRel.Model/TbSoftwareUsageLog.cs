@@ -82,8 +82,8 @@ namespace VelmeRel.Model
             }
             set
             {
-                // 0x400 is 1024 characters; longer text is discarded rather than truncated.
-                if ((value == null) || (value.Length <= 0x400))
+                // Up to 1024 characters; longer text is discarded rather than truncated.
+                if ((value == null) || (value.Length <= 1024))
                 {
                     this._Action = value;
                 }
@@ -98,7 +98,7 @@ namespace VelmeRel.Model
             }
             set
             {
-                if ((value == null) || (value.Length <= 0x400))
+                if ((value == null) || (value.Length <= 1024))
                 {
                     this._Details = value;
                 }

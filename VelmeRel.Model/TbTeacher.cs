@@ -104,8 +104,8 @@ namespace VelmeRel.Model
             }
             set
             {
-                // 0x12 is 18, so values of up to 18 characters are kept and longer ones dropped.
-                if ((value == null) || (value.Length <= 0x12))
+                // Values of up to 18 characters are kept and longer ones dropped.
+                if ((value == null) || (value.Length <= 18))
                 {
                     this._IdentityCardNum = value;
                 }

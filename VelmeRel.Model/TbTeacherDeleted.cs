@@ -103,8 +103,8 @@ namespace VelmeRel.Model
             }
             set
             {
-                // 0x12 is 18 characters, the same limit as in TbTeacher.
-                if ((value == null) || (value.Length <= 0x12))
+                // 18 characters, the same limit as in TbTeacher.
+                if ((value == null) || (value.Length <= 18))
                 {
                     this._IdentityCardNum = value;
                 }

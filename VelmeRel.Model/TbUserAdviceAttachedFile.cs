@@ -59,8 +59,8 @@ namespace VelmeRel.Model
             }
             set
             {
-                // 0x3e8 is 1000 characters.
-                if ((value == null) || (value.Length <= 0x3e8))
+                // Up to 1000 characters.
+                if ((value == null) || (value.Length <= 1000))
                 {
                     this._FilePath = value;
                 }
