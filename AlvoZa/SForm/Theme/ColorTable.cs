@@ -1,3 +1,0 @@
-namespace AlvoZa.SForm.Theme
-{
-}
