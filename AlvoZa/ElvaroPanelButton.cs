@@ -213,15 +213,14 @@ namespace AlvoZa
         /// </summary>
         /// <param name="g"></param>
         /// <param name="rectangle"></param>
-        /// <param name="_radius"></param>
+        /// <param name="radius"></param>
         /// <param name="color"></param>
-        private void Draw(Graphics g, Rectangle rectangle, int _radius, Color color)
+        private void Draw(Graphics g, Rectangle rectangle, int radius, Color color)
         {
             // Width is trimmed by 2 and height by 1 so the right and bottom edges of the outline
             // fall inside the painted area.
-            int px = 2;
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            var drawPath = DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - px, rectangle.Height - 1, _radius);
+            var drawPath = DrawRoundRect(rectangle.X, rectangle.Y, rectangle.Width - 2, rectangle.Height - 1, radius);
             using (var cbr = new SolidBrush(color))
             {
                 //填充背景
