@@ -127,11 +127,11 @@ namespace GaltaRio.Buttons
         /// Subscribes the handler to all three surfaces, since a click on a child does not raise
         /// the parent's Click.
         /// </summary>
-        public void AddClickEvent(EventHandler e)
+        public void AddClickEvent(EventHandler handler)
         {
-            Click += e;
-            _PbCheckBox.Click += e;
-            _LbText.Click += e;
+            Click += handler;
+            _PbCheckBox.Click += handler;
+            _LbText.Click += handler;
         }
     }
 }
