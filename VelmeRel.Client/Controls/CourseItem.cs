@@ -57,15 +57,13 @@ namespace VelmeRel.Client.Controls
 			this.Item = _Item;
 			this.serverVersion = _serverVersion;
 			this.localVersion = _localVersion;
-			bool flag = this.localVersion == null || this.serverVersion == null;
-			if (flag)
+			if (this.localVersion == null || this.serverVersion == null)
 			{
 				this.CurState = LoadState.Unload;
 			}
 			else
 			{
-				bool flag2 = this.localVersion.VersionNumber == this.serverVersion.VersionNumber;
-				if (flag2)
+				if (this.localVersion.VersionNumber == this.serverVersion.VersionNumber)
 				{
 					this.CurState = LoadState.Loaded;
 				}
@@ -74,8 +72,7 @@ namespace VelmeRel.Client.Controls
 					this.CurState = LoadState.ToBeUpdated;
 				}
 			}
-			bool flag3 = this.localVersion == null;
-			if (flag3)
+			if (this.localVersion == null)
 			{
 				this.localVersion = new CourseVersion
 				{
@@ -92,15 +89,13 @@ namespace VelmeRel.Client.Controls
 			this.btnStart.Click += new EventHandler(this.BtnStart_Click);
 			this.VisibleChanged += delegate(object s, EventArgs e)
 			{
-				bool visible = base.Visible;
-				if (visible)
+				if (base.Visible)
 				{
 					this.pbThumbnai.Image = RecordHelper.GetCourseThumbnail(this.Item);
 				}
 				else
 				{
-					bool flag = this.pbThumbnai.Image != null;
-					if (flag)
+					if (this.pbThumbnai.Image != null)
 					{
 						this.pbThumbnai.Image.Dispose();
 						this.pbThumbnai.Image = null;
@@ -120,13 +115,13 @@ namespace VelmeRel.Client.Controls
 
 		private string NewlineString(string str, int rownum)
 		{
-			string text = string.Empty;
+			string result = string.Empty;
 			int length = str.Length;
 			for (int i = 0; i < length; i += rownum)
 			{
-				text = text + ((i + rownum < length) ? str.Substring(i, rownum) : str.Substring(i)) + Environment.NewLine;
+				result = result + ((i + rownum < length) ? str.Substring(i, rownum) : str.Substring(i)) + Environment.NewLine;
 			}
-			return text;
+			return result;
 		}
 
 		public void SetBtnStartVisible(bool _visiblity)
@@ -141,21 +136,17 @@ namespace VelmeRel.Client.Controls
 
 		private void BtnStart_Click(object sender, EventArgs e)
 		{
-			bool isExecuting = this._IsExecuting;
-			if (!isExecuting)
+			if (!this._IsExecuting)
 			{
-				bool flag = this.CurState == LoadState.Unload || this.CurState == LoadState.ToBeUpdated || this.CurState == LoadState.Paused;
-				if (flag)
+				if (this.CurState == LoadState.Unload || this.CurState == LoadState.ToBeUpdated || this.CurState == LoadState.Paused)
 				{
 					new CourseItem.DGetUpdateUrls(this.GetUpdateUrls).BeginInvoke(new AsyncCallback(this.DCallback), null);
 				}
 				else
 				{
-					bool flag2 = this.CurState == LoadState.Loading;
-					if (flag2)
+					if (this.CurState == LoadState.Loading)
 					{
-						bool flag3 = !this._DownloadFile.Pause();
-						if (flag3)
+						if (!this._DownloadFile.Pause())
 						{
 							return;
 						}
@@ -164,29 +155,27 @@ namespace VelmeRel.Client.Controls
 					}
 					else
 					{
-						bool flag4 = this.CurState == LoadState.Paused;
-						if (flag4)
+						if (this.CurState == LoadState.Paused)
 						{
 							new CourseItem.DGetUpdateUrls(this.GetUpdateUrls).BeginInvoke(new AsyncCallback(this.DCallback), null);
 						}
 						else
 						{
-							bool flag5 = this.CurState == LoadState.Loaded;
-							if (flag5)
+							if (this.CurState == LoadState.Loaded)
 							{
 								bool flag6 = !this.AccountCheck(true);
 								if (!flag6)
 								{
 									try
 									{
-										string text = DateTime.Now.ToString("yyyy,MM,dd,HH,mm,ss");
-										string text2 = InnerCryptHelper.Encrypt("tyg," + text + ",zenvotro", "ENCRYPTION_KEY_PLACEHOLDER");
-										string text3 = this.Item.YunBrowserName.Split(new char[]
+										string dateStr = DateTime.Now.ToString("yyyy,MM,dd,HH,mm,ss");
+										string tokenStr = InnerCryptHelper.Encrypt("tyg," + dateStr + ",zenvotro", "ENCRYPTION_KEY_PLACEHOLDER");
+										string prefix = this.Item.YunBrowserName.Split(new char[]
 										{
 											'_'
 										})[0];
-										string fileName = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, text3, this.Item.ID.ToString(), "Start.exe");
-										System.Diagnostics.Process.Start(fileName, string.Format("{0}-{1}-{2}", text2, Program.Token, this.Item.ID));
+										string fileName = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, prefix, this.Item.ID.ToString(), "Start.exe");
+										System.Diagnostics.Process.Start(fileName, string.Format("{0}-{1}-{2}", tokenStr, Program.Token, this.Item.ID));
 									}
 									catch
 									{
@@ -257,24 +246,21 @@ namespace VelmeRel.Client.Controls
 
 		private void UpdateUI()
 		{
-			bool flag = this.CurState == LoadState.Loading;
-			if (flag)
+			if (this.CurState == LoadState.Loading)
 			{
 				this.btnStart.Text = "暂停";
 				this.pBarDownload.Show();
 			}
 			else
 			{
-				bool flag2 = this.CurState == LoadState.Paused;
-				if (flag2)
+				if (this.CurState == LoadState.Paused)
 				{
 					this.btnStart.Text = "继续";
 					this.pBarDownload.Show();
 				}
 				else
 				{
-					bool flag3 = this.CurState == LoadState.Unload;
-					if (flag3)
+					if (this.CurState == LoadState.Unload)
 					{
 						this.btnStart.Text = "下载";
 						this.pBarDownload.Hide();
@@ -282,8 +268,7 @@ namespace VelmeRel.Client.Controls
 					}
 					else
 					{
-						bool flag4 = this.CurState == LoadState.ToBeUpdated;
-						if (flag4)
+						if (this.CurState == LoadState.ToBeUpdated)
 						{
 							this.btnStart.Text = "更新";
 							this.pBarDownload.Hide();
@@ -291,8 +276,7 @@ namespace VelmeRel.Client.Controls
 						}
 						else
 						{
-							bool flag5 = this.CurState == LoadState.UnCompressing;
-							if (flag5)
+							if (this.CurState == LoadState.UnCompressing)
 							{
 								this.btnStart.Text = "正在安装";
 								this.pBarDownload.Hide();
@@ -300,8 +284,7 @@ namespace VelmeRel.Client.Controls
 							}
 							else
 							{
-								bool flag6 = this.CurState == LoadState.Loaded;
-								if (flag6)
+								if (this.CurState == LoadState.Loaded)
 								{
 									this.btnStart.Enabled = true;
 									this.btnStart.Text = "打开";
@@ -321,8 +304,7 @@ namespace VelmeRel.Client.Controls
 			{
 				this.pBarDownload.Value = barValue;
 			});
-			bool flag = finishNum == totalNum;
-			if (flag)
+			if (finishNum == totalNum)
 			{
 				this.CurState = LoadState.Loaded;
 				this.DelegateUpdate(delegate
@@ -331,16 +313,15 @@ namespace VelmeRel.Client.Controls
 				});
 				this.localVersion.VersionNumber = this.serverVersion?.VersionNumber;
 				RecordHelper.SaveCourseLocalVersion(this.localVersion);
-				string text = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
+				string configPath = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
 				{
 					'_'
 				})[0] + this.Item.ID + ".config");
-				bool flag2 = System.IO.File.Exists(text);
-				if (flag2)
+				if (System.IO.File.Exists(configPath))
 				{
 					try
 					{
-						System.IO.File.Delete(text);
+						System.IO.File.Delete(configPath);
 					}
 					catch
 					{
@@ -351,8 +332,7 @@ namespace VelmeRel.Client.Controls
 
 		private void DelegateUpdate(MethodInvoker mi)
 		{
-			bool flag = this.mainForm.IsFormClosed;
-			if (!flag)
+			if (!this.mainForm.IsFormClosed)
 			{
 				this.Invoke(mi);
 			}
@@ -362,44 +342,41 @@ namespace VelmeRel.Client.Controls
 		{
 			this._IsExecuting = true;
 			string current = (this.localVersion == null || this.localVersion.VersionNumber == null) ? "0" : this.localVersion.VersionNumber;
-			string text = VelmeRel.ClientTools.Util.WebHelper.Get(string.Format("http://api.courses.example/Course/getlatesturls?itemid={0}&curv={1}", this.Item.ID, current));
-			bool flag = text == null;
-			if (flag)
+			string urlJson = VelmeRel.ClientTools.Util.WebHelper.Get(string.Format("http://api.courses.example/Course/getlatesturls?itemid={0}&curv={1}", this.Item.ID, current));
+			if (urlJson == null)
 			{
 				new MessageForm("对不起，您的网络连接不畅通，请稍后重试！").ShowDialog();
 			}
 			else
 			{
-				List<string> updateUrls = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(text);
+				List<string> updateUrls = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(urlJson);
 				this._UpdateUrls = updateUrls;
 			}
 		}
 
 		private void DCallback(IAsyncResult ar)
 		{
-			bool flag = this._UpdateUrls == null;
-			if (flag)
+			if (this._UpdateUrls == null)
 			{
 				this._IsExecuting = false;
 			}
 			else
 			{
-				string rehabilitationFilePath = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
+				string configPath = System.IO.Path.Combine(Program.CurSetting.CourseDownloadPath, this.Item.YunBrowserName.Split(new char[]
 				{
 					'_'
 				})[0] + this.Item.ID + ".config");
 				this._DownloadFile = new CourseDownloadFile(this.Item.YunBrowserName.Split(new char[]
 				{
 					'_'
-				})[0] + this.Item.ID, rehabilitationFilePath, this._UpdateUrls, new Action<int, int>(this.UpdateProgress));
-				LoadState curState = this.CurState;
+				})[0] + this.Item.ID, configPath, this._UpdateUrls, new Action<int, int>(this.UpdateProgress));
+				LoadState previousState = this.CurState;
 				this.CurState = LoadState.Loading;
 				this.DelegateUpdate(delegate
 				{
 					this.UpdateUI();
 				});
-				bool flag2 = !this._DownloadFile.Start();
-				if (!flag2)
+				if (this._DownloadFile.Start())
 				{
 					this.localVersion.TargetVersionNumber = this.serverVersion?.VersionNumber;
 					RecordHelper.SaveCourseLocalVersion(this.localVersion);
@@ -407,7 +384,7 @@ namespace VelmeRel.Client.Controls
 				}
 				else
 				{
-					this.CurState = curState;
+					this.CurState = previousState;
 					this.DelegateUpdate(delegate
 					{
 						this.UpdateUI();
@@ -419,14 +396,12 @@ namespace VelmeRel.Client.Controls
 
 		public void ReleaseResource()
 		{
-			bool flag = this.pbThumbnai.Image != null;
-			if (flag)
+			if (this.pbThumbnai.Image != null)
 			{
 				this.pbThumbnai.Image.Dispose();
 				this.pbThumbnai.Image = null;
 			}
-			bool flag2 = this._DownloadFile != null;
-			if (flag2)
+			if (this._DownloadFile != null)
 			{
 				this._DownloadFile.Stop();
 				this._DownloadFile = null;
@@ -435,8 +410,7 @@ namespace VelmeRel.Client.Controls
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
