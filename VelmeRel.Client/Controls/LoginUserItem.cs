@@ -55,8 +55,7 @@ namespace VelmeRel.Client.Controls
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Graphics graphics = e.Graphics;
-			bool isMouseEnter = this.IsMouseEnter;
-			if (isMouseEnter)
+			if (this.IsMouseEnter)
 			{
 				using (Font font = new Font("微软雅黑", 12f))
 				{
@@ -74,8 +73,7 @@ namespace VelmeRel.Client.Controls
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
