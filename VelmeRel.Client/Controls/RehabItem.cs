@@ -616,7 +616,7 @@ namespace VelmeRel.Client.Controls
                     string res = WebHelper.Get(url);
                     try
                     {
-                        List<P> lists = JsonConvert.DeserializeObject<List<P>>(res);
+                        List<PrescriptionRecord> lists = JsonConvert.DeserializeObject<List<PrescriptionRecord>>(res);
                         int? tcount = lists?.Where(m => m.RecordTime.AddDays(7) >= DateTime.Now)?.Count();
                         n = n + tcount;
                     }
@@ -633,7 +633,7 @@ namespace VelmeRel.Client.Controls
             });
         }
 
-        private class P
+        private class PrescriptionRecord
         {
             public DateTime RecordTime { get; set; }
         }
