@@ -231,7 +231,7 @@ namespace VelmeRel.Client.Forms
                 data.dwData = Handle;
                 data.cbData = Encoding.Default.GetBytes("ask:0").Length + 1;
                 data.lpData = "ask:0";
-                SendMessage(p, 74, 0, ref data);
+                SendMessage(p, InnerConstValue.WM_COPYDATA, 0, ref data);
             });
             // Each window answers from within the SendMessage above; one that has not answered within a second never
             // will, so the wait ends there instead of freezing this window.
@@ -293,7 +293,7 @@ namespace VelmeRel.Client.Forms
             {
                 MessageBox.Show("您好，你的帐号是“小小虎在线”类型账号，请下载最新小小虎在线客户端登录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Process.Start("http://www.notice-site.example/notice/index/27");
-                this.Close(); ;
+                this.Close();
 
             }
             else
@@ -469,8 +469,7 @@ namespace VelmeRel.Client.Forms
 
         protected override void DefWndProc(ref Message m)
         {
-            int iMsg = m.Msg;
-            if (iMsg == 74)
+            if (m.Msg == InnerConstValue.WM_COPYDATA)
             {
                 ResponseNum++;
 
