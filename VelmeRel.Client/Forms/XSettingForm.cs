@@ -104,22 +104,22 @@ namespace VelmeRel.Client.Forms
 			btnAssessment.Click += delegate
 			{
 				// These ids index the arrays in ResetModule, and 0 means all modules.
-				ResetModule(1);
+				ResetModule((int)ModuleType.精准评估);
 			};
 
 			btnRehab.Click += delegate
 			{
-				ResetModule(2);
+				ResetModule((int)ModuleType.在线康复);
 			};
 
 			btnCourse.Click += delegate
 			{
-				ResetModule(3);
+				ResetModule((int)ModuleType.云课件);
 			};
 
 			btnAll.Click += delegate
 			{
-				ResetModule(0);
+				ResetModule((int)ModuleType.全部);
 			};
 		}
 
@@ -174,7 +174,7 @@ namespace VelmeRel.Client.Forms
 					// For id 0 this clears the files lying directly in the download root.
 					if (Directory.Exists(paths[moduleid]))
 						DeleteDirctoryFiles(paths[moduleid]);
-					if (moduleid == 0)//是全部模块
+					if (moduleid == (int)ModuleType.全部)//是全部模块
 					{
 						DeleteDirctoryFiles(paths[1]);
 						DeleteDirctoryFiles(paths[2]);
