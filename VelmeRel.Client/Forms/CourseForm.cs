@@ -11,7 +11,6 @@ using VelmeRel.Client.Properties;
 using VelmeRel.Client.Util;
 using VelmeRel.Dto;
 using VelmeRel.Dto.Client;
-using VelmeRel.Dto.DtoBasic;
 
 namespace VelmeRel.Client.Forms
 {
@@ -104,7 +103,7 @@ namespace VelmeRel.Client.Forms
                 {
                     this.lbModuleName.Text = m.Text; //左上角标题栏处理
                     // Nav Tags are the strings "1" to "7", so FirstLevelID is compared as text.
-                    List<CourseItem> fitems = itemList.Where(item => ((DtoLevelEntity)item.Item).FirstLevelID.ToString() == m.Tag.ToString()).ToList();
+                    List<CourseItem> fitems = itemList.Where(item => item.Item.FirstLevelID.ToString() == m.Tag.ToString()).ToList();
                     UpdatePanel(fitems);
                     UpdateSubClassPanel(Convert.ToInt32(m.Tag));
                 });
@@ -153,7 +152,7 @@ namespace VelmeRel.Client.Forms
             {
                 // Area 1 is shown first, to match lbGroupItem1 being selected and the title's
                 // default text.
-                var fitems = itemList.Where(item => ((DtoLevelEntity)item.Item).FirstLevelID == 1).ToList();
+                var fitems = itemList.Where(item => item.Item.FirstLevelID == 1).ToList();
                 UpdatePanel(fitems);
             });
             DelegateUpdate(() =>
@@ -217,7 +216,7 @@ namespace VelmeRel.Client.Forms
                 lastRight = sgl.Right;
                 sgl.Click += new EventHandler((s, e) =>
                     {
-                        var fitems = itemList.Where(item => ((DtoLevelEntity)item.Item).FirstLevelID == firstclassid && ((DtoLevelEntity)item.Item).SecondLevelID.ToString() == sgl.Tag.ToString()).ToList();
+                        var fitems = itemList.Where(item => item.Item.FirstLevelID == firstclassid && item.Item.SecondLevelID.ToString() == sgl.Tag.ToString()).ToList();
                         UpdatePanel(fitems);
                     });
             }
