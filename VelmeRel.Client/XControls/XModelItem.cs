@@ -48,9 +48,9 @@ namespace VelmeRel.Client.XControls
                 // margin.
                 control.Size = new Size((this.Width - 80) / 2, 70);
                 control.Location = new Point(left, top);
-                control.DownloadOrOpen += (up, drul) =>
+                control.DownloadOrOpen += (title, url) =>
                 {
-                    new XDownloadForm(up, drul, 2).ShowDialog();
+                    new XDownloadForm(title, url, 2).ShowDialog();
                 };
                 if (i % 2 == 0)
                 {

@@ -372,8 +372,8 @@ namespace VelmeRel.Client.XControls
                     }
                     else
                     {
-                        DGetUpdateUrlsHomework dGetUpdateUrlsTraining = new DGetUpdateUrlsHomework(this.GetUpdateUrlsHomework);
-                        dGetUpdateUrlsTraining.BeginInvoke(new AsyncCallback(this.DCallbackHomework), null);
+                        DGetUpdateUrlsHomework dGetUpdateUrlsHomework = new DGetUpdateUrlsHomework(this.GetUpdateUrlsHomework);
+                        dGetUpdateUrlsHomework.BeginInvoke(new AsyncCallback(this.DCallbackHomework), null);
                     }
                 }
             };

@@ -137,9 +137,9 @@ namespace VelmeRel.Client.XForms
                 GetSysSoftwareList();
 
                 if (!DoEvents()) return;
-                bool isOpen360 = Check360();
-                AddItem(_EnvirThemes[_FinishedNum++], isOpen360);
-                falseNum += isOpen360 ? 0 : 1;
+                bool b360 = Check360();
+                AddItem(_EnvirThemes[_FinishedNum++], b360);
+                falseNum += b360 ? 0 : 1;
 
                 if (!DoEvents()) return;
                 bool bVC2015 = CheckVC2015();
