@@ -224,8 +224,7 @@ namespace VelmeRel.Client.XControls
                 MessageBox.Show("对不起，您的网络连接不畅通，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            List<string> lsUpdates = JsonConvert.DeserializeObject<List<string>>(updatestr);
-            _UpdateUrls = lsUpdates;
+            _UpdateUrls = JsonConvert.DeserializeObject<List<string>>(updatestr);
         }
         private void DCallback(IAsyncResult ar)
         {

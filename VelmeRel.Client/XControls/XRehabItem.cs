@@ -408,8 +408,8 @@ namespace VelmeRel.Client.XControls
         private void GetUpdateUrlsTraining()
         {
             this._IsExecutingTraining = true;
-            string text = (this.localVersionTraining == null || this.localVersionTraining.VersionNumber == null) ? "0" : this.localVersionTraining.VersionNumber;
-            string url = string.Format("http://api.rehab-service.example/Rehabilitation/getlatesturlsandsize?itemid={0}&curv={1}", this.ItemTraining.ID, text);
+            string curv = (this.localVersionTraining == null || this.localVersionTraining.VersionNumber == null) ? "0" : this.localVersionTraining.VersionNumber;
+            string url = string.Format("http://api.rehab-service.example/Rehabilitation/getlatesturlsandsize?itemid={0}&curv={1}", this.ItemTraining.ID, curv);
             string s = WebHelper.Get(url);
             if (s == null)
             {
@@ -417,8 +417,7 @@ namespace VelmeRel.Client.XControls
             }
             else
             {
-                List<string> source = JsonConvert.DeserializeObject<List<string>>(s);
-                this._UpdateUrlsTraining = source;
+                this._UpdateUrlsTraining = JsonConvert.DeserializeObject<List<string>>(s);
             }
         }
 
@@ -449,8 +448,8 @@ namespace VelmeRel.Client.XControls
         private void GetUpdateUrlsHomework()
         {
             this._IsExecutingHomework = true;
-            string text = (this.localVersionHomework == null || this.localVersionHomework.VersionNumber == null) ? "0" : this.localVersionHomework.VersionNumber;
-            string url = string.Format("http://api.rehab-service.example/Rehabilitation/getlatesturlsandsize?itemid={0}&curv={1}", this.ItemHomework.ID, text);
+            string curv = (this.localVersionHomework == null || this.localVersionHomework.VersionNumber == null) ? "0" : this.localVersionHomework.VersionNumber;
+            string url = string.Format("http://api.rehab-service.example/Rehabilitation/getlatesturlsandsize?itemid={0}&curv={1}", this.ItemHomework.ID, curv);
             string s = WebHelper.Get(url);
             if (s == null)
             {
@@ -458,8 +457,7 @@ namespace VelmeRel.Client.XControls
             }
             else
             {
-                List<string> source = JsonConvert.DeserializeObject<List<string>>(s);
-                this._UpdateUrlsHomework = source;
+                this._UpdateUrlsHomework = JsonConvert.DeserializeObject<List<string>>(s);
             }
         }
 
