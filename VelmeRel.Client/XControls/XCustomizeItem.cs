@@ -72,9 +72,9 @@ namespace VelmeRel.Client.XControls
                 // Splits the text into chunks of rownum characters, each followed by a newline: a
                 // 120-character intro with rownum 50 gives lines of 50, 50 and 20. An empty string
                 // returns an empty string; a null string throws on Length.
-                string str2 = (i + rownum) < StrLength ? str.Substring(i, rownum) : str.Substring(i);
+                string line = (i + rownum) < StrLength ? str.Substring(i, rownum) : str.Substring(i);
 
-                temp += str2 + Environment.NewLine;
+                temp += line + Environment.NewLine;
             }
             return temp;
         }
@@ -162,11 +162,11 @@ namespace VelmeRel.Client.XControls
                 return false;
 
             string path = Path.Combine(Program.CurSetting.CustomizeDownloadPath, _Model.EName, _Model.EName + ".exe");
-            string path2 = Path.Combine(Program.CurSetting.CustomizeDownloadPath, "Emotion");
+            string emotionPath = Path.Combine(Program.CurSetting.CustomizeDownloadPath, "Emotion");
             // The client gets the login token first, then the Emotion folder under the download
             // path, separated by a space; the folder is quoted, so a path with spaces stays one
             // argument.
-            string confVar = string.Format("{0} \"{1}\"", Program.Token, path2);
+            string confVar = string.Format("{0} \"{1}\"", Program.Token, emotionPath);
             try
             {
                 System.Diagnostics.Process.Start(path, confVar);

@@ -159,11 +159,11 @@ namespace VelmeRel.Client.XControls
             {
                 Graphics g = e.Graphics;
 
-                using (Pen o = new Pen(Color.FromArgb(255, 189, 20)))
+                using (Pen pen = new Pen(Color.FromArgb(255, 189, 20)))
                 {
                     // Width and height minus 1 keep the right and bottom edges of the outline
                     // inside the panel.
-                    g.DrawRectangle(o, 0, 0, plTitle.Width - 1, plTitle.Height - 1);
+                    g.DrawRectangle(pen, 0, 0, plTitle.Width - 1, plTitle.Height - 1);
                 }
             };
 
@@ -176,9 +176,9 @@ namespace VelmeRel.Client.XControls
                 Rectangle r = new Rectangle(0, 0, (int)(percentage * plDown.Width), plDown.Height);
                 g.FillRectangle(Brushes.LightSkyBlue, r);
 
-                using (Pen o = new Pen(Color.FromArgb(255, 189, 20)))
+                using (Pen pen = new Pen(Color.FromArgb(255, 189, 20)))
                 {
-                    g.DrawRectangle(o, 0, 0, plDown.Width - 1, plDown.Height - 1);
+                    g.DrawRectangle(pen, 0, 0, plDown.Width - 1, plDown.Height - 1);
                 }
             };
 
@@ -462,9 +462,9 @@ namespace VelmeRel.Client.XControls
                 Rectangle r = new Rectangle(0, 0, (int)(percentage * plDown.Width), plDown.Height);
                 g.FillRectangle(Brushes.LightSkyBlue, r);
 
-                using (Pen o = new Pen(Color.FromArgb(255, 189, 20)))
+                using (Pen pen = new Pen(Color.FromArgb(255, 189, 20)))
                 {
-                    g.DrawRectangle(o, 0, 0, plDown.Width - 1, plDown.Height - 1);
+                    g.DrawRectangle(pen, 0, 0, plDown.Width - 1, plDown.Height - 1);
                 }
 
                 using (Font f = new Font("Microsoft YaHei", 10, FontStyle.Bold))
