@@ -136,32 +136,32 @@ namespace VelmeRel.Client.XForms
 
                 GetSysSoftwareList();
 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool b360 = Check360();
                 AddItem(_EnvirThemes[_FinishedNum++], b360);
                 falseNum += b360 ? 0 : 1;
 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool bVC2015 = CheckVC2015();
                 AddItem(_EnvirThemes[_FinishedNum++], bVC2015);
                 falseNum += bVC2015 ? 0 : 1;
                 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool bFlash = CheckFlash();
                 AddItem(_EnvirThemes[_FinishedNum++], bFlash);
                 falseNum += bFlash ? 0 : 1;
                 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool bAccess = CheckAccess();
                 AddItem(_EnvirThemes[_FinishedNum++], bAccess);
                 falseNum += bAccess ? 0 : 1;
 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool bRecord = CheckRecordDevice();
                 AddItem(_EnvirThemes[_FinishedNum++], bRecord);
                 falseNum += bRecord ? 0 : 1;
 
-                if (!DoEvents()) return;
+                if (!AdvanceProgress()) return;
                 bool bPlayback = CheckPlayDevice();
                 AddItem(_EnvirThemes[_FinishedNum++], bPlayback);
                 falseNum += bPlayback ? 0 : 1;
@@ -188,7 +188,7 @@ namespace VelmeRel.Client.XForms
         /// <summary>
         /// 假装检测
         /// </summary>
-        private bool DoEvents()
+        private bool AdvanceProgress()
         {
             var num = new Random().Next(20, 100);
             for (int i = 0; i < num; i++)
