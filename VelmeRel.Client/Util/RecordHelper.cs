@@ -683,11 +683,9 @@ namespace VelmeRel.Client.Util
                         }
                         try
                         {
-                            // Downloaded under a ".part" name and renamed once whole, as the
+                            // DownloadHelper puts the file in place only when whole, as the
                             // assessment thumbnails are.
-                            WebClient wclient = new WebClient();
-                            wclient.DownloadFile(new Uri(m.Thumbnail), localpath + ".part");
-                            File.Move(localpath + ".part", localpath);
+                            DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
                         }
                         catch (Exception ex)
                         {
@@ -859,9 +857,7 @@ namespace VelmeRel.Client.Util
                     }
                     try
                     {
-                        WebClient wclient = new WebClient();
-                        wclient.DownloadFile(new Uri(m.Thumbnail), localpath + ".part");
-                        File.Move(localpath + ".part", localpath);
+                        DownloadHelper.DownloadFromAliYunOss(m.Thumbnail, localpath);
                     }
                     catch (Exception ex)
                     {
