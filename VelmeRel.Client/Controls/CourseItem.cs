@@ -380,7 +380,6 @@ namespace VelmeRel.Client.Controls
 				{
 					this.localVersion.TargetVersionNumber = this.serverVersion?.VersionNumber;
 					RecordHelper.SaveCourseLocalVersion(this.localVersion);
-					this._IsExecuting = false;
 				}
 				else
 				{
@@ -389,8 +388,8 @@ namespace VelmeRel.Client.Controls
 					{
 						this.UpdateUI();
 					});
-					this._IsExecuting = false;
 				}
+				this._IsExecuting = false;
 			}
 		}
 
